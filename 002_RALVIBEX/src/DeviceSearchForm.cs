@@ -18,7 +18,7 @@ namespace RALVIBEX
     /// that pass an Index therefore look up m_DeviceList[Index - 1]. Anything that inserts into or
     /// removes from one list must do the same to the other.
     /// </summary>
-    public class DeviceSearchForm : Form
+    public partial class DeviceSearchForm : Form
     {
         public event ApplyClickEventHandler m_ApplyClickEvent;
         public delegate void ApplyClickEventHandler(List<SearchDevice.DeviceInfo> SelectDeviceInfoList);

@@ -479,7 +479,7 @@ namespace RALVIBEX
             List<UserConfig.UserInfo> user_info2 = userConfig2.GetUserSetting();
             for (int i = 0; i < user_info2.Count; i++)
             {
-                if (user_info2[i].GroupType == UserConfig.User_Type.ADMIN)
+                if (user_info2[i].GroupType == UserConfig.TYPE_GROUP.ADMINISTRATOR)
                 {
                     UserID = user_info2[i].ID;
                 }

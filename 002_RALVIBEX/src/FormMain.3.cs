@@ -1,14 +1,13 @@
 using RALVIBEX;
 using RALVIBEX.Class;
 using RALVIBEX.View_Control;
-using SearchDevice;
+using static RALVIBEX.SearchDevice;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using TimeControl;
 using System.Drawing.Drawing2D;
 using VideoContract;
 
@@ -166,7 +165,6 @@ namespace RALVIBEX
         #endregion
 
         #region //設定Play Back ListView
-        List<Playback_DeviceInfo> Total_DeviceInfo = new List<Playback_DeviceInfo>();
         private void Make_Playback_TreeView(Panel p, bool ShowSearch)
         {
             //先把舊有資料清除

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using RALVIBEX.View_Control;
-using SearchDevice;
+using static RALVIBEX.SearchDevice;
 using RALVIBEX.Properties;
 using RALVIBEX.Class;
 

@@ -1,19 +1,11 @@
-using RALVIBEX.Class.LogInFO_Data;
-using RALVIBEX.Class.Speaker;
-using RALVIBEX.Communication.Thread_Manager;
-using RALVIBEX.Communication.Thread_Manager.Class;
-using RALVIBEX.Core.UI_Controls;
 using RALVIBEX.UI_Control;
 using RALVIBEX.View_Control;
-using CommonTool;
-using CommonTool.Class.Assistant;
 using System;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using VideoControl;
-using VideoControl.Class;
 
 namespace RALVIBEX
 {

@@ -7,12 +7,8 @@ using System.Security.Cryptography;
 
 
 
-using RALVIBEXClientControl;
-using RALVIBEXClientControl.COMPONENT;
-using RALVIBEXClientControl.CONFIG_DEFINE;
 
 using RALVIBEX.Class;
-using RALVIBEX.Class.System_Log;
 
 namespace RALVIBEX
 {

@@ -9,11 +9,9 @@ using System.Runtime.InteropServices;
 using System.Drawing.Drawing2D;
 using System.Threading;
 using RALVIBEX.Class;
-using RALVIBEX.Handler;
 using System.Security.Cryptography;
-using RALVIBEX.ClassExtensionMethods;
 using System.Data;
-using SearchDevice;
+using static RALVIBEX.SearchDevice;
 
 namespace RALVIBEX
 {
@@ -23,11 +21,6 @@ namespace RALVIBEX
         private static extern int SendMessage(int hwnd, int wMsg, int wParam, int lParam);
 
         FormLogin Form_Login = new FormLogin();
-        enum Select_Type
-        {
-            ADMIN,
-            USER
-        }
 
         Select_Type select_type;
         FormDialog Form_Dialog;
@@ -139,14 +132,6 @@ namespace RALVIBEX
         bool TabChange;
 
         RALVIBEX.Class.SystemConfig s = new Class.SystemConfig();
-
-        enum Message_Type
-        {
-            Info,
-            Success,
-            Warning,
-            Error
-        }
 
         private void GetSysInfo()
         {

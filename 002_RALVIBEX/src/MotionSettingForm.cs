@@ -4,7 +4,7 @@ using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Reflection;
-using SearchDevice;
+using static RALVIBEX.SearchDevice;
 using System.Threading;
 
 namespace RALVIBEX

@@ -11,6 +11,7 @@ namespace RALVIBEX.Class {
         DEVICE = 2,
         COMMAND = 3,
         ALL = 4,
+        MODEL = 5,
     }
     
     /// <summary>
@@ -40,6 +41,8 @@ namespace RALVIBEX.Class {
         MotionEditMode,
         ImageWidth,
         ImageHeight,
+        Noise,
+        CVBS,
         EncoderType1,
         EncoderType2,
         VideoOptions,
@@ -76,6 +79,7 @@ namespace RALVIBEX.Class {
         Contrast4,
         Saturation4,
         Hue4,
+        VENDORNAME,
         PTZVendor,
         PTZProtocol,
         PTZAddress,
@@ -83,6 +87,7 @@ namespace RALVIBEX.Class {
         PTZBaudRate,
         PTZAbsolutePosition,
         PTZMethod,
+        PTZMode,
         WebConfig,
     }
 }

@@ -1,7 +1,4 @@
 using System;
-using RALVIBEXClientControl.COMPONENT;
-using RALVIBEXClientControl.CONFIG_DEFINE;
-using RALVIBEXClientControl;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using SearchDevice;
+using static RALVIBEX.SearchDevice;
 using System.IO;
 using RALVIBEX.UI_Control;
 using RALVIBEX.Class;

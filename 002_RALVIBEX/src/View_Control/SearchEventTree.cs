@@ -842,8 +842,8 @@ namespace RALVIBEX.View_Control
             this.Ready = new System.Windows.Forms.Panel();
             this.Motion = new System.Windows.Forms.Panel();
             this.DI = new System.Windows.Forms.Panel();
-            this.btn_Right = new RALVIBEX.View_Control.NvrCheckBox();
-            this.btn_Left = new RALVIBEX.View_Control.NvrCheckBox();
+            this.btn_Right = new RALVIBEX.NvrCheckBox();
+            this.btn_Left = new RALVIBEX.NvrCheckBox();
             this.Panel_SearchResultTitle = new System.Windows.Forms.Panel();
             this.label_Title = new System.Windows.Forms.Label();
             this.panel_Item = new System.Windows.Forms.Panel();

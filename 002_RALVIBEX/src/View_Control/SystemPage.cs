@@ -5,11 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
 using RALVIBEX.UI_Control;
-using RALVIBEX.UI_Control.User_Control.Element;
-using RALVIBEX.UI_Control.User_Control.Element.EventArgs;
 using RALVIBEX.Class;
-using RALVIBEX.Class.Element;
-using RALVIBEX.Class.Element.EventArgs;
 
 namespace RALVIBEX.View_Control
 {

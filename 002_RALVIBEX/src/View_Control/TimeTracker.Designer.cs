@@ -26,8 +26,8 @@ namespace RALVIBEX.View_Control {
 			this.panel_EndTime = new System.Windows.Forms.Panel();
 			this.panel_StartTime = new System.Windows.Forms.Panel();
 			this.title = new System.Windows.Forms.Panel();
-			this.btn_Left = new RALVIBEX.View_Control.NvrButton();
-			this.btn_Right = new RALVIBEX.View_Control.NvrButton();
+			this.btn_Left = new RALVIBEX.NvrButton();
+			this.btn_Right = new RALVIBEX.NvrButton();
 			this.content.SuspendLayout();
 			this.SuspendLayout();
 			// 

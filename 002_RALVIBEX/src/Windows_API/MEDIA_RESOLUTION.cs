@@ -1,0 +1,42 @@
+namespace RALVIBEX.Windows_API.HTTP
+{
+    /// <summary>
+    /// Resolution codes that the video library's resolution callback reports
+    /// (Playback_VideoControl.ResolutionChange). The literal codes of that switch are outside this range.
+    /// </summary>
+    public enum MEDIA_RESOLUTION : uint
+    {
+        MEDIA_RESOLUTION_NTSC = 0,
+        MEDIA_RESOLUTION_HALF_NTSC,
+        MEDIA_RESOLUTION_QUARTER_NTSC,
+        MEDIA_RESOLUTION_PAL,
+        MEDIA_RESOLUTION_HALF_PAL,
+        MEDIA_RESOLUTION_QUARTER_PAL,
+        MEDIA_RESOLUTION_QCIF,
+        MEDIA_RESOLUTION_VGA,
+        MEDIA_RESOLUTION_720P,
+        MEDIA_RESOLUTION_1280x960,
+        MEDIA_RESOLUTION_1280x1024,
+        MEDIA_RESOLUTION_1600x1200,
+        MEDIA_RESOLUTION_1080P,
+        MEDIA_RESOLUTION_QVGA,
+        MEDIA_RESOLUTION_QQVGA,
+        MEDIA_RESOLUTION_2048x1920,
+        MEDIA_RESOLUTION_1280x352,
+        MEDIA_RESOLUTION_1920x1072,
+        MEDIA_RESOLUTION_2592x1944,
+        MEDIA_RESOLUTION_2048x1536,
+        MEDIA_RESOLUTION_640x360,
+        MEDIA_RESOLUTION_2048x1944,
+        MEDIA_RESOLUTION_2048x1936,
+        MEDIA_RESOLUTION_3648x2736,
+        MEDIA_RESOLUTION_WVGA,
+        MEDIA_RESOLUTION_SVGA,
+        MEDIA_RESOLUTION_1024x576,
+        MEDIA_RESOLUTION_XGA,
+        MEDIA_RESOLUTION_WXGA,
+        MEDIA_RESOLUTION_WXGAp,
+        MEDIA_RESOLUTION_WXGApp,
+        MEDIA_RESOLUTION_WXGAppp,
+    }
+}
