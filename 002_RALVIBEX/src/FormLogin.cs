@@ -481,7 +481,7 @@ namespace RALVIBEX
             {
                 if (user_info2[i].GroupType == UserConfig.TYPE_GROUP.ADMINISTRATOR)
                 {
-                    UserID = user_info2[i].ID;
+                    UserID = user_info2[i].Name;
                 }
             }
             if (!File.Exists(Application.StartupPath + @"\UserData\" + UserID + ".xml"))

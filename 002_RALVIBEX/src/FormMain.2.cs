@@ -24,7 +24,10 @@ namespace RALVIBEX
                 // A false result from DisposeTabPage abandons the switch and leaves the current
                 // tab in place.
                 if (DisposeTabPage() == false)
+                {
+                    TabChange = false;
                     return;
+                }
                 ShowWaiting(false);
                 Do_btn_Tab_Live_MouseClick(false);
 
@@ -140,7 +143,10 @@ namespace RALVIBEX
             {
                 TabChange = true;
                 if (DisposeTabPage() == false)
+                {
+                    TabChange = false;
                     return;
+                }
 
                 Do_btn_Tab_PlayBack_MouseClick();
 
@@ -248,7 +254,10 @@ namespace RALVIBEX
             {
                 TabChange = true;
                 if (DisposeTabPage() == false)
+                {
+                    TabChange = false;
                     return;
+                }
 
                 Do_btn_Tab_Setup_MouseClick();
 

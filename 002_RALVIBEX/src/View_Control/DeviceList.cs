@@ -1327,14 +1327,14 @@ namespace RALVIBEX.View_Control
             if (this.m_SearchState == SEARCH_STATE.NONE)
             {
                 // Unfiltered branch: the node's position equals its position in
-                // m_SelectDeviceInfo. IndexOf must be read here and at the permission call below,
-                // both before m_NodeList.Remove(node), or it returns -1.
+                // m_SelectDeviceInfo. IndexOf must be read here, before m_NodeList.Remove(node),
+                // or it returns -1.
                 this.m_SelectDeviceInfo.RemoveAt(m_NodeList.IndexOf(node));
                 xmlData.DeleteDevice(connectCtrlIndex);
 
-                // The permission key here is the list position plus one, e.g. the third node gives
-                // "3". The filtered branch below uses info.Index instead.
-                xmlUserData.DeleteDevicesPermissions((m_NodeList.IndexOf(node) + 1).ToString());
+                // Permissions are keyed by the device Index (UpdateUserConfig), as in the filtered
+                // branch below.
+                xmlUserData.DeleteDevicesPermissions(connectCtrlIndex.ToString());
                 xmlUserData.SaveXML(CurrentDir + @"\DataSource\UserConfig.xml");
 
                 m_NodeList.Remove(node);
