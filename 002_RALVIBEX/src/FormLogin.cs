@@ -195,7 +195,7 @@ namespace RALVIBEX
                 sysinfo = sysConfig.GetSystemSetting();
                 if (sysinfo.ExportFilePath == null)
                 {
-                    sysinfo.ExportFilePath = System.Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+                    sysinfo.ExportFilePath = System.Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
                     sysConfig.SetSystemConfigSetting(sysinfo);
                     sysConfig.SaveXML(Application.StartupPath + @"/DataSource/SystemConfig.xml");
                 }
@@ -467,7 +467,7 @@ namespace RALVIBEX
                 systemInfo.EnableDeviceName = "1";
                 systemInfo.EventOSDPosition = "Top-Right";
                 systemInfo.OSDPosition = "Top-Left";
-                systemInfo.ExportFilePath = System.Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+                systemInfo.ExportFilePath = System.Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
                 systemConfig.SetSystemConfigSetting(systemInfo);
                 systemConfig.SaveXML(Application.StartupPath + @"\DataSource\SystemConfig.xml");
             }
