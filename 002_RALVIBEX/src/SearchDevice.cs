@@ -517,7 +517,7 @@ namespace RALVIBEX
         /// <param name="command">命令</param>
         private void BroadCast(string command)
         {
-            IPEndPoint m_SendPoint = new IPEndPoint(IPAddress.Parse("255.255.255.255"), m_SearchPort);
+            IPEndPoint m_SendPoint = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.Search_Address), m_SearchPort);
             Socket m_Send = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
             m_Send.EnableBroadcast = true;//设置广播模式
             m_Send.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, true);
