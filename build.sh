@@ -14,7 +14,13 @@ case "${1:-}" in
     xvfb-run -a dotnet test RALVIBEX.sln --no-build -nologo -v q
     ;;
   start)
-    echo "The program does not build yet (see README, Files left out)." >&2
-    exit 1
+    out=002_RALVIBEX/bin/Debug/net48
+    # The device search goes to this machine, where the device stand-in answers.
+    sed -i 's|<value>255.255.255.255</value>|<value>127.0.0.1</value>|' "$out/RALVIBEX.exe.config"
+    mono stubs/DeviceStandIn/bin/Debug/net48/DeviceStandIn.exe --devices 2 &
+    standin=$!
+    trap 'kill $standin 2>/dev/null' EXIT
+    cd "$out"
+    if [ -n "${DISPLAY:-}" ]; then mono RALVIBEX.exe; else xvfb-run -a -s "-screen 0 1600x1000x24" mono RALVIBEX.exe; fi
     ;;
 esac
