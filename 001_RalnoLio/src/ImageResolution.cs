@@ -1,6 +1,6 @@
 namespace RalnoLio
 {
-    public class ImageResolution
+    public class ImageResolution : System.EventArgs
     {
         public int Width { get; set; }
         public int Height { get; set; }

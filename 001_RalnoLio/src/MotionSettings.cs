@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 
-namespace RalnoLio
+namespace VideoContract
 {
     /// <summary>
     /// Zone list with one overall switch; zones here carry only an area and a sensitivity.

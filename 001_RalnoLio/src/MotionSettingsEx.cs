@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 
-namespace RalnoLio
+namespace VideoContract
 {
 		/// <summary>
 		/// A list of zones plus one switch for the whole list; each zone also has its own Enabled

@@ -348,7 +348,7 @@ namespace RALVIBEX.View_Control
         public delegate void del_DoSnapshot();                  //實作snapshot要呼叫的委派
         public event del_OpenExportPanel evt_OpenExportPanel;     //實作開啟EXPORT PANEL要呼叫的事件
         public delegate void del_OpenExportPanel();             //實作開啟EXPORT PANEL要呼叫的委派
-        private OSD_Info OSDinfo = new OSD_Info();
+        private VideoControl.OSD_Info OSDinfo = new VideoControl.OSD_Info();
         private Pen Line_1 = new Pen(Color.FromArgb(70, 70, 70));       //contextmenustrip控制項的顏色
         private Pen Line_2 = new Pen(Color.FromArgb(100, 100, 100));     //contextmenustrip控制項的顏色
         private bool[] _mouseHover = new bool[3] { false, false, false };       //3個控制項一開始的hover狀態
@@ -368,9 +368,9 @@ namespace RALVIBEX.View_Control
         private Rectangle m_ptzImageRect;
         private DateTime Play_CurrentTime = new DateTime();      //目前影像畫面的時間
 
-        private RALVIBEX.Class.RealRect Digital_Rec;         //PTZ控制方框
-        private RALVIBEX.Class.RealRect Digital_SubRec;      //PTZ控制小窗
-        private RALVIBEX.Class.RealRect Digital_Rec_Temp;    //最後一次執行的PTZ控制方框
+        private VideoControl.RealRect Digital_Rec;         //PTZ控制方框
+        private VideoControl.RealRect Digital_SubRec;      //PTZ控制小窗
+        private VideoControl.RealRect Digital_Rec_Temp;    //最後一次執行的PTZ控制方框
         private bool IsDoMoveSubWindow = false;             //是否執行小窗移動
         //連線參數設定*****************************************************************************
         private int Image_Width;
@@ -833,7 +833,7 @@ namespace RALVIBEX.View_Control
                     if (MouseDownLocation.X - m_ptzImageRect.X >=0 && MouseDownLocation.X - m_ptzImageRect.X < m_ptzImageRect.Width && MouseDownLocation.Y - m_ptzImageRect.Y >= 0 && MouseDownLocation.Y - m_ptzImageRect.Y < m_ptzImageRect.Height)//影像大小
                     {
                         m_Digital_IsinimageRect = true;
-                        Digital_Rec = new RALVIBEX.Class.RealRect(e.X, e.Y, 0);      //PTZ控制方框                     
+                        Digital_Rec = new VideoControl.RealRect(e.X, e.Y, 0);      //PTZ控制方框                     
                         Digital_Rec.Set_LimitePoint(new Point((Width - Motion_Width) / 2, (Height - Motion_Height) / 2),//PTZ控制方框邊界
                             new Point(Width - ((Width - Motion_Width) / 2), Height - ((Height - Motion_Height) / 2)));
                         Digital_Rec.SetBlackRectangle(m_ptzImageRect);          //PTZ控制方框邊界
@@ -986,7 +986,7 @@ namespace RALVIBEX.View_Control
                 return;
             SubWindow_Size = new Size(Width / 4, Height / 4);    	//小窗size，設為正在播放影像1/4
             SubWindow_Location = new Point((Width / 4) * 3 - 10, (Height / 4) * 3 - 11);    //小窗左下角座標
-            Digital_SubRec = new RALVIBEX.Class.RealRect(0, 0, 0);      //PTZ控制小窗
+            Digital_SubRec = new VideoControl.RealRect(0, 0, 0);      //PTZ控制小窗
             //以正在播放影像來調整小窗大小和位置
             Digital_SubLocation = new Point((int)Convert.ToInt16(SubWindow_Location.X + (SubWindow_Size.Width * ((float)m_DigitalPTZlocation.X / m_Image_ResolX))),
                                                  (int)Convert.ToInt16(SubWindow_Location.Y + (SubWindow_Size.Height * ((float)m_DigitalPTZlocation.Y / m_Image_ResolY))));
