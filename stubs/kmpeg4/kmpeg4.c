@@ -10,6 +10,7 @@
  * Playback_VideoControl.GetTime reads them. Frames are plain grey; nothing is drawn or decoded.
  * Live (ContactType 5): connecting succeeds when something answers at UniCastIP:HTTPPort. */
 #include <arpa/inet.h>
+#include <dlfcn.h>
 #include <errno.h>
 #include <fcntl.h>
 #include <math.h>
@@ -26,6 +27,7 @@
 
 typedef void (*cb_up)(uint32_t);
 typedef void (*cb_img)(uint32_t, void *, void *, void *, uint32_t, uint32_t, uint32_t);
+typedef void (*cb_hdc)(uint32_t, void *);
 
 enum { CB_IMG, CB_AFTER, CB_DI, CB_MOTION, CB_DONE, CB_N };
 
@@ -40,7 +42,38 @@ typedef struct {
     frame_t *fr; int nfr, next, done, playing; long long size;
     double cur0, wall0;
     uint32_t w, h; uint8_t *buf;
+    void *g; unsigned long gwin;
 } kh_t;
+
+/* After-render gets a libgdiplus graphics on the render window (managed Graphics.FromHdc accepts it),
+ * drawn from one X connection that stays open; without X or libgdiplus it is not fired. */
+static pthread_mutex_t gmu = PTHREAD_MUTEX_INITIALIZER;
+static void *dpy;
+static int (*mkg)(unsigned long, void *, void **), (*clr)(void *, uint32_t), (*delg)(void *), (*xflush)(void *);
+
+static void after_render(kh_t *h, unsigned long win, cb_hdc fn, uint32_t up)
+{
+    static int tried;
+    pthread_mutex_lock(&gmu);
+    if (!tried++) {
+        void *x = dlopen("libX11.so.6", RTLD_NOW), *gp = dlopen("libgdiplus.so.0", RTLD_NOW);
+        void *(*xopen)(const char *) = x ? dlsym(x, "XOpenDisplay") : NULL;
+        xflush = x ? dlsym(x, "XFlush") : NULL;
+        mkg = gp ? dlsym(gp, "GdipCreateFromXDrawable_linux") : NULL;
+        clr = gp ? dlsym(gp, "GdipGraphicsClear") : NULL;
+        delg = gp ? dlsym(gp, "GdipDeleteGraphics") : NULL;
+        dpy = xopen && xflush && mkg && clr && delg ? xopen(NULL) : NULL;
+    }
+    if (h->g && (h->gwin != win || !fn)) { delg(h->g); h->g = NULL; }
+    if (dpy && win && fn && !h->g && mkg(win, dpy, &h->g)) h->g = NULL;
+    h->gwin = win;
+    if (h->g) {
+        clr(h->g, 0xff808080);
+        fn(up, h->g);
+        xflush(dpy);
+    }
+    pthread_mutex_unlock(&gmu);
+}
 
 /* TimeZone index -> minutes, as Playback_VideoControl.CreateTimeZone; 99 = not a zone */
 static int tz_min(int i)
@@ -172,12 +205,17 @@ static void *worker(void *p)
         }
         cb_img img = show ? (cb_img)h->fn[CB_IMG] : NULL;
         cb_up done = fin ? (cb_up)h->fn[CB_DONE] : NULL;
-        uint32_t iup = h->up[CB_IMG], dup = h->up[CB_DONE];
+        cb_hdc after = h->render_on && (show || (h->live && h->connected)) ? (cb_hdc)h->fn[CB_AFTER] : NULL;
+        uint32_t iup = h->up[CB_IMG], dup = h->up[CB_DONE], aup = h->up[CB_AFTER];
+        unsigned long win;
+        memcpy(&win, h->render + 8, sizeof win);
         pthread_mutex_unlock(&h->mu);
         if (img) img(iup, b2, h->bmi, h->buf, h->w * h->h * 3, h->w, h->h);
+        if (after || h->g) after_render(h, win, after, aup);
         if (done) done(dup);
     }
     pthread_mutex_unlock(&h->mu);
+    if (h->g) after_render(h, 0, NULL, 0);
     release(h);
     return NULL;
 }
