@@ -28,8 +28,11 @@
 typedef void (*cb_up)(uint32_t);
 typedef void (*cb_img)(uint32_t, void *, void *, void *, uint32_t, uint32_t, uint32_t);
 typedef void (*cb_hdc)(uint32_t, void *);
+typedef void (*cb_int)(uint32_t, uint32_t);
 
-enum { CB_IMG, CB_AFTER, CB_DI, CB_MOTION, CB_DONE, CB_N };
+enum { CB_IMG, CB_AFTER, CB_DI, CB_MOTION, CB_DONE, CB_RES, CB_TIME, CB_RAW, CB_NETLOSS, CB_VLOSS, CB_VREC,
+       CB_QMOTION, CB_QVLOSS, CB_QVREC, CB_VLOSS2, CB_VREC2, CB_N };
+enum { Q_MODE, Q_OSD, Q_MD, Q_SENS, Q_BRIGHT, Q_CONTRAST, Q_SAT, Q_HUE, Q_N };
 
 typedef struct { uint8_t b2[44]; double t; long long pos; } frame_t;
 
@@ -43,6 +46,9 @@ typedef struct {
     double cur0, wall0;
     uint32_t w, h; uint8_t *buf;
     void *g; unsigned long gwin;
+    int resized, reconnect, dout, ptz_proto, ptz_cmd[4], audio; uint32_t last_tc;
+    uint8_t video_cfg[32], motion[68], motion_ex[136], pir[12], protocol[584];
+    int quad[Q_N][4]; char title[4][64];
 } kh_t;
 
 /* After-render gets a libgdiplus graphics on the render window (managed Graphics.FromHdc accepts it),
@@ -147,18 +153,14 @@ static void load(kh_t *h)
     h->cur0 = h->nfr ? h->fr[0].t : 0;
 }
 
-/* 1 when a TCP connection to UniCastIP:HTTPPort is accepted within ConnectTimeOut seconds */
-static int reach(kh_t *h)
+/* 1 when a TCP connection to ip:port (the device's HTTP port) is accepted within tmo seconds */
+static int reach(const char *ip, uint32_t p, int tmo)
 {
-    char ip[257], port[12];
+    char port[12];
     struct addrinfo hints = { 0 }, *ai;
-    uint16_t tmo;
-    memcpy(ip, h->cfg + 8, 256);
-    ip[256] = 0;
-    snprintf(port, sizeof port, "%u", u32(h->cfg + 688));
-    memcpy(&tmo, h->cfg + 704, 2);
+    snprintf(port, sizeof port, "%u", p);
     hints.ai_socktype = SOCK_STREAM;
-    if (getaddrinfo(ip, port, &hints, &ai)) return 0;
+    if (!ip || getaddrinfo(ip, port, &hints, &ai)) return 0;
     int s = socket(ai->ai_family, SOCK_STREAM, 0), ok = 0, e = 0;
     socklen_t el = sizeof e;
     struct pollfd pf = { s, POLLOUT, 0 };
@@ -203,6 +205,17 @@ static void *worker(void *p)
                 h->cur0 = c;
             }
         }
+        cb_int res = NULL, tc = NULL;
+        time_t now = time(NULL);
+        struct tm lt;
+        if (h->live && h->connected) {
+            res = h->resized ? NULL : (cb_int)h->fn[CB_RES];
+            h->resized = 1;
+            tc = h->last_tc != (uint32_t)now ? (cb_int)h->fn[CB_TIME] : NULL;
+            h->last_tc = now;
+        }
+        localtime_r(&now, &lt);
+        uint32_t rup = h->up[CB_RES], tup = h->up[CB_TIME];
         cb_img img = show ? (cb_img)h->fn[CB_IMG] : NULL;
         cb_up done = fin ? (cb_up)h->fn[CB_DONE] : NULL;
         cb_hdc after = h->render_on && (show || (h->live && h->connected)) ? (cb_hdc)h->fn[CB_AFTER] : NULL;
@@ -210,6 +223,8 @@ static void *worker(void *p)
         unsigned long win;
         memcpy(&win, h->render + 8, sizeof win);
         pthread_mutex_unlock(&h->mu);
+        if (res) res(rup, 0); /* the size itself comes from KGetVideoConfig3 */
+        if (tc) tc(tup, now + lt.tm_gmtoff);
         if (img) img(iup, b2, h->bmi, h->buf, h->w * h->h * 3, h->w, h->h);
         if (after || h->g) after_render(h, win, after, aup);
         if (done) done(dup);
@@ -220,6 +235,7 @@ static void *worker(void *p)
     return NULL;
 }
 
+/* every entry: a NULL handle does nothing ("H 0;" returns 0) */
 #define H kh_t *h = hh; if (!h) return
 #define LOCKED(stmt) do { pthread_mutex_lock(&h->mu); stmt; pthread_mutex_unlock(&h->mu); } while (0)
 
@@ -255,7 +271,14 @@ int KConnect(void *hh)
         memset(h->buf, 0x80, h->w * h->h * 3);
         bmih(h->bmi, h->w, h->h);
     }
-    if (h->live) ok = reach(h);
+    if (h->live) {
+        char ip[257];
+        uint16_t tmo;
+        memcpy(ip, h->cfg + 8, 256);
+        ip[256] = 0;
+        memcpy(&tmo, h->cfg + 704, 2);
+        ok = reach(ip, u32(h->cfg + 688), tmo);
+    }
     else { LOCKED(if (!h->fr) load(h)); ok = h->nfr > 0; }
     pthread_mutex_lock(&h->mu);
     h->connected = ok;
@@ -270,7 +293,7 @@ int KConnect(void *hh)
 
 int KStartStreaming(void *hh) { H 0; return h->connected; }
 void KStopStreaming(void *hh) { H; }
-void KDisconnect(void *hh) { H; LOCKED(h->connected = 0); }
+void KDisconnect(void *hh) { H; LOCKED(h->connected = 0; h->resized = 0); }
 
 void KPlay(void *hh) { H; LOCKED(rebase(h); h->playing = 1); }
 void KPause(void *hh) { H; LOCKED(rebase(h); h->playing = 0); }
@@ -336,3 +359,126 @@ SETCB(KSetAfterRenderCallbackEx, CB_AFTER)
 SETCB(KSetDICallback, CB_DI)
 SETCB(KSetMotionDetectionCallback2, CB_MOTION)
 SETCB(KSetFilePlayCompleteCallback, CB_DONE)
+SETCB(KSetResolutionChangeCallback, CB_RES)
+SETCB(KSetTimeCodeCallback, CB_TIME)
+SETCB(KSetRawDataCallback, CB_RAW)
+SETCB(KSetNetworkLossCallback, CB_NETLOSS)
+SETCB(KSetVideoLossCallback, CB_VLOSS)
+SETCB(KSetVideoRecoveryCallback, CB_VREC)
+SETCB(KSetQuadMotionDetectionCallback, CB_QMOTION)
+SETCB(KSetQuadVideoLossCallback, CB_QVLOSS)
+SETCB(KSetQuadVideoRecoveryCallback, CB_QVREC)
+SETCB(KSetVideoLossCallback2, CB_VLOSS2)
+SETCB(KSetVideoRecoveryCallback2, CB_VREC2)
+
+/* live: the device link. Ports other than HTTP and RTSP are not used by the stand-in. */
+int KGetPortInfoByHttp(void *hh, uint32_t *ports, const char *ip, uint32_t port, const char *user, const char *pwd, uint32_t ch)
+{
+    H 0;
+    if (!reach(ip, port, 5)) return 0;
+    for (int i = 0; i < 7; i++) ports[i] = port;
+    ports[7] = 554;
+    return 1;
+}
+
+/* a grey BMP of the video size; a path with '\\' is written with '/' first (as MONO_IOMAP reads it) */
+int KSnapshot(void *hh, const char *path)
+{
+    H 0;
+    char name[4096];
+    uint32_t n = h->w * h->h * 3, head[3] = { 54 + n, 0, 54 };
+    if (!h->connected || !h->buf || !path || strlen(path) >= sizeof name) return 0;
+    strcpy(name, path);
+    for (char *c = name; *c; c++) if (*c == '\\') *c = '/';
+    FILE *f = fopen(name, "wb");
+    if (!f && !(f = fopen(path, "wb"))) return 0;
+    int ok = fwrite("BM", 1, 2, f) == 2 && fwrite(head, 4, 3, f) == 3 && fwrite(h->bmi, 1, 40, f) == 40 && fwrite(h->buf, 1, n, f) == n;
+    return !fclose(f) && ok;
+}
+
+#define COPYIN(name, field) int name(void *hh, const void *p) { H 0; LOCKED(memcpy(h->field, p, sizeof h->field)); return 1; }
+#define COPYOUT(name, field) int name(void *hh, void *p) { H 0; LOCKED(memcpy(p, h->field, sizeof h->field)); return 1; }
+COPYIN(KSetVideoConfig, video_cfg) COPYOUT(KGetVideoConfig, video_cfg)
+COPYIN(KSetMotionInfo, motion) COPYOUT(KGetMotionInfo, motion)
+COPYIN(KSetMotionInfoEx, motion_ex) COPYOUT(KGetMotionInfoEx, motion_ex)
+COPYIN(KSetPIRConfig, pir) COPYOUT(KGetPIRConfig, pir)
+COPYIN(KPTZLoadProtocol, protocol)
+
+void KSetAutoReconnect(void *hh, int on) { H; h->reconnect = on; }
+void KGetVolume(void *hh, int *l, int *r) { H; *l = h->vol[0]; *r = h->vol[1]; }
+void KSendDO(void *hh, int st) { H; h->dout = st; }
+int KEnablePTZProtocol(void *hh, int on) { H 0; h->ptz_proto = on; return 1; }
+int KPTZUnloadProtocol(void *hh) { H 0; LOCKED(memset(h->protocol, 0, sizeof h->protocol)); return 1; }
+
+/* the last PTZ command: which, address, value, operation */
+static int ptz(kh_t *h, int which, int addr, int val, int op)
+{
+    if (!h) return 0;
+    LOCKED(h->ptz_cmd[0] = which; h->ptz_cmd[1] = addr; h->ptz_cmd[2] = val; h->ptz_cmd[3] = op);
+    return 1;
+}
+int KPTZMove(void *h, int addr, int speed, int op) { return ptz(h, 1, addr, speed, op); }
+int KPTZZoom(void *h, int addr, int speed, int op) { return ptz(h, 2, addr, speed, op); }
+int KPTZPreset(void *h, int addr, int pos, int op) { return ptz(h, 3, addr, pos, op); }
+int KPTZOSD(void *h, int addr, int op) { return ptz(h, 4, addr, 0, op); }
+int KPTZBLC(void *h, int addr, int op) { return ptz(h, 5, addr, 0, op); }
+int KPTZDayNight(void *h, int addr, int op) { return ptz(h, 6, addr, 0, op); }
+int KPTZFocus(void *h, int addr, int op) { return ptz(h, 7, addr, 0, op); }
+int KPTZIris(void *h, int addr, int param, int op) { return ptz(h, 8, addr, param, op); }
+int KPTZEnumerateProtocol(void *h, void *vender, void *protocol, uint32_t *len) { *len = 0; return 1; }
+int KPTZEnumerateVender(void *h, const char *vender, uint32_t *len) { *len = 0; return 1; }
+
+/* quad views: four values of each kind (bool arrays arrive as 4-byte ints) */
+int KQuadGetDisplayMode(void *hh) { H 0; return h->quad[Q_MODE][0]; }
+int KQuadSetDisplayMode(void *hh, int mode) { H 0; h->quad[Q_MODE][0] = mode; return 1; }
+static int quad_set(kh_t *h, int k, const int *v, int n)
+{
+    if (!h) return 0;
+    LOCKED(memcpy(h->quad[k], v, sizeof(int) * (n < 0 ? 0 : n > 4 ? 4 : n)));
+    return 1;
+}
+static int quad_get(kh_t *h, int k, int *v) { if (!h) return 0; LOCKED(memcpy(v, h->quad[k], sizeof h->quad[k])); return 1; }
+#define QUAD(kind, get, set, type) \
+    int get(void *h, int *v) { return quad_get(h, kind, v); } \
+    type set(void *h, const int *v, int n) { return quad_set(h, kind, v, n); }
+QUAD(Q_OSD, KQuadGetOsdEnable, KQuadSetOsdEnable, int)
+QUAD(Q_MD, KQuadGetMotionDetectionEnable, KQuadSetMotionDetectionEnable, int)
+QUAD(Q_SENS, KQuadGetMotionSensitive, KQuadSetMotionSensitive, uint8_t)
+QUAD(Q_BRIGHT, KQuadGetBrightness, KQuadSetBrightness, uint8_t)
+QUAD(Q_CONTRAST, KQuadGetContrast, KQuadSetContrast, uint8_t)
+QUAD(Q_SAT, KQuadGetSaturation, KQuadSetSaturation, uint8_t)
+QUAD(Q_HUE, KQuadGetHue, KQuadSetHue, uint8_t)
+
+int KQuadGetTitleName(void *hh, int ch, char *name, int size)
+{
+    H 0;
+    if (ch < 0 || ch > 3 || size < 1) return 0;
+    LOCKED(snprintf(name, size, "%s", h->title[ch]));
+    return 1;
+}
+uint8_t KQuadSetTitleName(void *hh, const char **names, int n)
+{
+    H 0;
+    for (int i = 0; i < n && i < 4; i++) LOCKED(snprintf(h->title[i], sizeof h->title[i], "%s", names[i] ? names[i] : ""));
+    return 1;
+}
+
+/* audio to the device: the token and the transfer always succeed; the sound itself goes nowhere */
+int KGetAudioToken(void *hh, const char *ip) { H 0; h->audio = 1; return 1; }
+void KFreeAudioToken(void *hh) { H; h->audio = 0; }
+int KStartAudioTransfer(void *hh) { H 0; h->audio = 2; return 1; }
+void KStopAudioTransfer(void *hh) { H; h->audio = 1; }
+void KSendAudio(void *h, const void *buf, int len) { }
+void KSendAudioToSE(void *h, const void *buf, int len) { }
+
+/* recording, decoding, display and fisheye switches: accepted, nothing to do without real video */
+int KStartRecord(void *hh, const char *file) { H 0; return h->connected; }
+void KStopRecord(void *h) { }
+void KEnableDecoder(void *h, int on) { }
+void KSetPlayDirection(void *h, int forward) { }
+void KSetDecodeIFrameOnly(void *h, int on) { }
+void KEnableDisplayTime(void *h, int on) { }
+void KEnableFishEye(void *h, int on, int dewarp) { }
+void KSetFishEyeMode(void *h, int mode) { }
+void KFishEyeWindowRelativeMove(void *h, int index, int x, int y) { }
+void KEnableFishEyeSubWindow(void *h, int on) { }
