@@ -136,11 +136,17 @@ namespace RALVIBEX.Tests
                 answer(form);
             };
             timer.Start();
+            s_Answers.Add(timer);
             return seen;
         }
 
+        static readonly List<System.Windows.Forms.Timer> s_Answers = new List<System.Windows.Forms.Timer>();
+
+        /// <summary>Ends a test: stops its answers and closes every form it left open.</summary>
         public static void CloseAll()
         {
+            s_Answers.ForEach(t => t.Dispose());
+            s_Answers.Clear();
             foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
                 form.Dispose();
             Pump(100);
