@@ -201,7 +201,7 @@ namespace RALVIBEX.View_Control
             // a device was shown, so m_DeviceInfo is set here.
             if (this.CheckErrorInput() == true)
             {
-                this.m_ListView.NodeGetFocus(this.m_DeviceInfo.Index - 1);
+                this.m_ListView.NodeGetFocus(this.m_DeviceInfo.Index);
                 return;
             }
             if (this.m_BasicPage != null)
