@@ -2,7 +2,7 @@
 // and announces itself with a discovery reply to 127.0.0.1:6005 every second, since the program holds
 // that port itself and the search request can't be received here.
 //   mono DeviceStandIn.exe [--devices N] [--port P]      (defaults: 1 device, port 18080)
-// Tests can host it in-process with Program.Start(N, P) and Program.Stop().
+// Tests can host it in-process with Program.Start(N, P), Program.Reset() and Program.Stop().
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -15,6 +15,7 @@ namespace DeviceStandIn
     {
         static readonly List<Device> s_Devices = new List<Device>();
         static HttpListener s_Listener;
+        static int s_Port;
 
         public static void Main(string[] args)
         {
@@ -31,6 +32,7 @@ namespace DeviceStandIn
 
         public static void Start(int devices, int port)
         {
+            s_Port = port;
             s_Listener = new HttpListener();
             for (int i = 1; i <= devices; i++)
             {
@@ -41,6 +43,14 @@ namespace DeviceStandIn
             s_Listener.Start();
             new Thread(Serve) { IsBackground = true }.Start();
             new Thread(Announce) { IsBackground = true }.Start();
+        }
+
+        /// <summary>Puts every device back as it came new (tests start from here).</summary>
+        public static void Reset()
+        {
+            lock (s_Devices)
+                for (int i = 0; i < s_Devices.Count; i++)
+                    s_Devices[i] = new Device(i + 1, s_Port);
         }
 
         public static void Stop()

@@ -29,12 +29,21 @@ namespace RALVIBEX.Tests
             mono_runtime_set_main_args(1, new[] { System.IO.Path.Combine(Path, "RALVIBEX.exe") });
             Environment.CurrentDirectory = Path;
             Properties.Settings.Default["Search_Address"] = "127.0.0.1";
-            DeviceStandIn.Program.Start(2, HttpPort);
         }
 
-        /// <summary>Starts from a first run: no accounts, settings, devices or layouts yet.</summary>
+        static bool s_StandInRunning;
+
+        /// <summary>
+        /// Starts from a first run: no accounts, settings, devices or layouts yet, and cameras as they
+        /// come new.
+        /// </summary>
         public static void FirstRun()
         {
+            if (s_StandInRunning)
+                DeviceStandIn.Program.Reset();
+            else
+                DeviceStandIn.Program.Start(2, HttpPort);
+            s_StandInRunning = true;
             foreach (string name in new[] { "UserConfig.xml", "SystemConfig.xml", "DeviceConfig.xml" })
                 File.Delete(System.IO.Path.Combine(Path, "DataSource", name));
             foreach (string file in Directory.GetFiles(System.IO.Path.Combine(Path, "UserData"), "*.xml", SearchOption.TopDirectoryOnly))
