@@ -33,6 +33,9 @@ namespace RALVIBEX.View_Control
             m_IsSearchName = false;
             // Mouse-wheel scrolling moves the panel, so the custom scrollbar is synced to it.
             Panel_DeviceList.MouseWheel += new MouseEventHandler(Panel_DeviceList_MouseWheel);
+            // Mono works out the panel's scroll bars only while it is shown, so the custom
+            // scrollbar is checked again, as after a resize, whenever the list is shown.
+            this.VisibleChanged += new EventHandler(DeviceList_SizeChanged);
             this.languageInfo = LanguageInfo;
             // Set true first; CreatPingThread clears it just before starting the thread.
             m_StopPing = true;
@@ -1364,13 +1367,13 @@ namespace RALVIBEX.View_Control
             }
             else if (this.m_SearchState == SEARCH_STATE.SEARCH)
             {
-                // Filtered branch: the entry in the full list is found by IP address. Only the
-                // first match is removed, because of the break.
+                // Filtered branch: the entry in the full list is found by its device Index, since
+                // several devices (the channels of one server) can share an IP address.
                 int selectIndex = this.m_NodeList.IndexOf(node);
 
                 foreach (SearchDevice.DeviceInfo info in this.m_SelectDeviceInfo)
                 {
-                    if (info.IP_Address == this.m_ConditionDeviceInfo[selectIndex].IP_Address)
+                    if (info.Index == this.m_ConditionDeviceInfo[selectIndex].Index)
                     {
                         xmlData.DeleteDevice(info.Index);
                         xmlUserData.DeleteDevicesPermissions(info.Index.ToString());
