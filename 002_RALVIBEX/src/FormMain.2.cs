@@ -469,13 +469,13 @@ namespace RALVIBEX
         }
 
         /// <summary>
-        /// The saved layout is read per account from StartupPath\UserData\&lt;account&gt;.XML. When
+        /// The saved layout is read per account from StartupPath\UserData\&lt;account&gt;.xml. When
         /// the device search form was just shown, that file is ignored and found devices are
         /// connected in order.
         /// </summary>
         private void Read_Live_View_Layout()
         {
-            string Layout_Path = string.Format(@"{0}{1}.XML", Application.StartupPath + @"\UserData\", Form_Login.Acount);
+            string Layout_Path = string.Format(@"{0}{1}.xml", Application.StartupPath + @"\UserData\", Form_Login.Acount);
             if (File.Exists(Layout_Path) == false || IsSowDeviceSearchForm == true)
             {
                 SetStretch();

@@ -322,7 +322,7 @@ namespace RALVIBEX
             DoDisconnect();
 
             Layout_Live = new RALVIBEX.Class.LiveView_Layout();
-            Layout_Live.LoasXML(Application.StartupPath + @"\UserData\" + string.Format("{0}.XML", UserName));
+            Layout_Live.LoasXML(Application.StartupPath + @"\UserData\" + string.Format("{0}.xml", UserName));
             Layout_Info = new Class.LiveView_Layout.LayoutInfo();
             Layout_Info.m_LasterStretchVideo = isStretch ? "1" : "0";
             Layout_Info.m_Layout = live_layout;
@@ -361,7 +361,7 @@ namespace RALVIBEX
             }
 
             Layout_Live.SetLiveViewInfo(Layout_Info);
-            Layout_Live.SaveXML(Application.StartupPath + @"\UserData\" + string.Format("{0}.XML", UserName));
+            Layout_Live.SaveXML(Application.StartupPath + @"\UserData\" + string.Format("{0}.xml", UserName));
 
             // The layout is saved before the views are dropped. After this the control holds no
             // views until SetChannels creates them again.
