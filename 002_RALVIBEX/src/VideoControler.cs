@@ -255,10 +255,10 @@ namespace RALVIBEX
                 return;
             }
             VC[index].SetIsQuadServer((Current_deviceInfo.StreamMode == "QUAD") ? true : false);
-            VC[index].Connect(LiveSetting, index, Current_deviceInfo.Index.ToString() + "  " + Current_deviceInfo.Name, osd_info);
-            // Clearing the teardown flag lets DoPlay act on the coming connect callback. The
-            // connected view also becomes the current one.
+            // Clearing the teardown flag before the connect starts lets DoPlay act on its callback,
+            // which can come at once. The connected view also becomes the current one.
             DisConnect_All = false;
+            VC[index].Connect(LiveSetting, index, Current_deviceInfo.Index.ToString() + "  " + Current_deviceInfo.Name, osd_info);
             Index_VideoControl = index;
 
             if (Current_deviceInfo.PTZEnable)
