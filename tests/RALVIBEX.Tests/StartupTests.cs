@@ -11,7 +11,7 @@ namespace RALVIBEX.Tests
         public StartupTests() { ProgramFolder.FirstRun(); }
         public void Dispose() { Ui.CloseAll(); }
 
-        static FormMain LogIn(string user, string password)
+        internal static FormMain LogIn(string user, string password)
         {
             FormMain main = new FormMain();
             main.Show();
