@@ -224,6 +224,7 @@ namespace RALVIBEX
             m_ListView.m_NodeDownEvent += new ListTreeView.NodeDownEventHandler(m_DeviceListTree_m_NodeDownEvent);
             m_ListView.m_NodeUpEvent += new ListTreeView.NodeUpEventHandler(m_DeviceListTree_m_NodeUpEvent);
             m_ListView.m_SearchInfoCallbackEvent += new ListTreeView.SearchEventCallback(SearchInfoCallbackEvent);
+            m_ListView.m_SearchFileListCallbackEvent += new ListTreeView.SearchFileListCallback(SearchFileListCallbackEvent);
         }
         private void NodeClickEventCallback(DeviceInfo deviceInfo)
         {

@@ -234,6 +234,10 @@ namespace RALVIBEX
                 if (Total_DeviceInfo[i].DeviceName == devicename)
                 {
                     Current_Playback_DeviceInfo = Total_DeviceInfo[i];
+                    Device_IndexName = devicename;
+                    // The chosen device's recordings from the search fill the table that playback and export read.
+                    PlayBack_DataTable.Clear();
+                    Make_DataTable(Search_FileList[devicename], devicename, ref PlayBack_DataTable);
                     m_ListView.NodeGetFocus(i);
                     break;
                 }
@@ -268,6 +272,9 @@ namespace RALVIBEX
 
             ChangeSpeed(m_SpeedRate);
 
+            // Download progress is reset for the newly opened clip, before Play starts its download.
+            m_DownloadPercent = 0;
+            m_DownloadFail = false;
             playback_videocontrol.SetMute(m_Mute);
             playback_videocontrol.Play(Current_Playback_DeviceInfo.IP, Current_Playback_DeviceInfo.Account, Current_Playback_DeviceInfo.Password, Current_Playback_DeviceInfo.Http_Port, FileList, DateTime.Parse(start_time), Current_Playback_DeviceInfo.DeviceName, file_size);
             playback_videocontrol.SetSnapshotToolStripMenuItem_Enable(true);
@@ -275,10 +282,6 @@ namespace RALVIBEX
             Playback_EndTime = DateTime.Parse(end_time);
             Playback_TimeSpan = Playback_EndTime - Playback_StartTime;
             lal_PlayCurrentTime.Text = @"00:00:00 /  00:00:00";
-
-            // Download progress is reset for the newly opened clip.
-            m_DownloadPercent = 0;
-            m_DownloadFail = false;
 
             m_Playback_CurrentFile = file_name;
             
@@ -294,6 +297,11 @@ namespace RALVIBEX
             Playback_btn_Play.Checked = true;
             Playback_btn_Pause.Checked = false;
             Play_Mode = PLAY_MODE.MODE_PLAY;
+        }
+
+        private void SearchFileListCallbackEvent(string XML_String, string DeviceName)
+        {
+            Search_FileList[DeviceName] = XML_String;
         }
 
         private void PlayBack_Connect(string IP, string Admin, string Password, string DeviceName, bool HasStorage)
@@ -598,6 +606,8 @@ namespace RALVIBEX
 
         private void playback_videocontrol_m_ExportFileCompleteEvent()
         {
+            // Raised on the export thread: the waiting mask and the export panel close on the UI thread.
+            this.Invoke(new MethodInvoker(() => { CloseWaiting(); ExportVideo_OFF(); }));
         }
 
         private void playback_videocontrol_m_ExportFileDownloadEndTimeEvent(DateTime EndTime)
@@ -649,6 +659,7 @@ namespace RALVIBEX
 
         private void ExportFileFail()
         {
+            playback_videocontrol_m_ExportFileCompleteEvent();
         }
 
         private void ExportFile_Open()

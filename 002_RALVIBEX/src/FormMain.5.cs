@@ -654,6 +654,7 @@ namespace RALVIBEX
             }
             Playback_SearchTime = SearchTime;
             Playback_SearchPeriod = Min;
+            Search_FileList.Clear();
             m_ListView.SearchCondition(SearchTime, Types, P_DeviceInfo, Min);
             CloseWaiting();
         }

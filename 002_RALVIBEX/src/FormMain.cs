@@ -66,6 +66,8 @@ namespace RALVIBEX
         List<Playback_DeviceInfo> Total_DeviceInfo = new List<Playback_DeviceInfo>();
 
         DataTable PlayBack_DataTable = new DataTable();
+        // The last search's file list (XML) of each device, by device name.
+        Dictionary<string, string> Search_FileList = new Dictionary<string, string>();
         List<DateTime> TimeInfo_RowData = new List<DateTime>();
         List<DateTime> TimeInfo_EventData = new List<DateTime>();
 

@@ -22,6 +22,7 @@ namespace RALVIBEX.View_Control
         public event SearchEventCallback m_SearchInfoCallbackEvent;
         public event AddDeviceEventCallback m_AddDeviceCallbackEvent;
         public event CancelEventCallback m_CancelCallbackEvent;
+        public event SearchFileListCallback m_SearchFileListCallbackEvent;
 
         public delegate void NodeClickEventHandler(SearchDevice.DeviceInfo deviceInfo);
         public delegate void NodeDownEventHandler(SearchDevice.DeviceInfo deviceInfo, int Index, Point MouseLocation);
@@ -35,6 +36,7 @@ namespace RALVIBEX.View_Control
         public delegate void SearchEventCallback(string start_time, string end_time, string devicename, string filenme, string file_size,bool IsDoPlay);
         public delegate void AddDeviceEventCallback();
         public delegate void CancelEventCallback();
+        public delegate void SearchFileListCallback(string XML_String, string DeviceName);
         #endregion Event
 
         private Dictionary<string, string> languageInfo = new Dictionary<string, string>();
@@ -201,6 +203,7 @@ namespace RALVIBEX.View_Control
             m_SearchResultList.m_ExpensionChangeEvent += new SearchEventTree.ExpensionChangeEventHandler(SearchResultListExpansionChange);
             m_SearchResultList.m_AskTreeHeight += new SearchEventTree.AskTreeHeight(AskTreeHeightCallback);
             m_SearchResultList.m_SearchInfoCallbackEvent += new SearchEventTree.SearchInfoCallback(SearchInfoCallbackEvent);
+            m_SearchResultList.m_FileListCallbackEvent += new SearchEventTree.FileListCallback(SearchFileListCallbackEvent);
             Panel_SearchResultView.Controls.Add(m_SearchResultList);
             
         }
@@ -209,6 +212,13 @@ namespace RALVIBEX.View_Control
             if (m_SearchInfoCallbackEvent != null)
             {
                 m_SearchInfoCallbackEvent(start_time, end_time, devicename, filenme, file_size,IsDoPlay);
+            }
+        }
+        private void SearchFileListCallbackEvent(string XML_String, string DeviceName)
+        {
+            if (m_SearchFileListCallbackEvent != null)
+            {
+                m_SearchFileListCallbackEvent(XML_String, DeviceName);
             }
         }
         private void AskTreeHeightCallback()

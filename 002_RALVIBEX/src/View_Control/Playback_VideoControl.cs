@@ -252,6 +252,8 @@ namespace RALVIBEX.View_Control
         [UnmanagedFunctionPointer(CallingConvention.StdCall)]
         public delegate void FilePlayCompleteCallback_EventHandler(UInt32 UserParam);
         public event FilePlayCompleteCallback_EventHandler m_FilePlayCompleteCallback;
+        /// <summary>The list above as one delegate: Mono marshals only single-cast delegates. Kept while the library holds it.</summary>
+        private FilePlayCompleteCallback_EventHandler m_FilePlayComplete;
         [DllImport("KMpeg4.dll", EntryPoint = "KSetPlayRate", CallingConvention = CallingConvention.Cdecl)]
         public static extern void KSetPlayRate(IntPtr Handel,int Rate);
         [DllImport("KMpeg4.dll", EntryPoint = "KSetFilePlayCompleteCallback", CallingConvention = CallingConvention.Cdecl)]
@@ -1263,7 +1265,8 @@ namespace RALVIBEX.View_Control
                     m_FilePlayCompleteCallback += new FilePlayCompleteCallback_EventHandler(FilePlayCompleteCallback);
                     if (m_FileDownloadComplete)
                     {
-                        KSetFilePlayCompleteCallback(m_Handle, (uint)m_ViewHandle, m_FilePlayCompleteCallback);
+                        m_FilePlayComplete = m_FilePlayCompleteCallback.Invoke;
+                        KSetFilePlayCompleteCallback(m_Handle, (uint)m_ViewHandle, m_FilePlayComplete);
                     }
                     SetRenderInfo();                                                                        //設定影像來源
                     KSetMediaConfig2(m_Handle, ref MediaConfig);                                            //設定連線參數
@@ -1762,7 +1765,7 @@ namespace RALVIBEX.View_Control
                 {
                     string[] _namearr = m_DeviceName.Split(null);           //先從空白隔開
                     string _imageName = string.Format("{0}_{1}_{2}", _namearr[0], DateTime.Now.ToString("yyyyMMddHHmmss"), DateTime.Now.ToString("fff"));
-                    m_SnapshotPath += "\\" + _imageName + ".jpg";
+                    m_SnapshotPath += System.IO.Path.DirectorySeparatorChar + _imageName + ".jpg";
                     Snapshot_image.Save(m_SnapshotPath);
                     if (m_SnapshotResult != null)
                         m_SnapshotResult(true, m_SnapshotPath);
@@ -1856,7 +1859,7 @@ namespace RALVIBEX.View_Control
                     string[] _namearr = m_DeviceName.Split(null);           //先從空白隔開
                     Bitmap image = new Bitmap((int)dwWidth, (int)dwHeight, (int)dwWidth * 3, System.Drawing.Imaging.PixelFormat.Format24bppRgb, buf);
                     string _imageName = string.Format("{0}_{1}_{2}", _namearr[0], DateTime.Now.ToString("yyyyMMddHHmmss"), DateTime.Now.ToString("fff"));
-                    m_SnapshotPath += "\\" + _imageName + ".jpg";
+                    m_SnapshotPath += System.IO.Path.DirectorySeparatorChar + _imageName + ".jpg";
                     image.Save(m_SnapshotPath);
                     if (m_SnapshotResult != null)
                         m_SnapshotResult(true, m_SnapshotPath);
@@ -2272,7 +2275,7 @@ namespace RALVIBEX.View_Control
                 while ((!IsEnd) && (!m_StopExportFile) && m_ExportFileNameList.Count > m_FileCount)
                 {
                     string _filename = m_ExportFileNameList[m_FileCount];
-                    HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://" + m_IPAddress + "/cgi-bin/system?USER=" + m_Admin + "&PWD=" + m_Password + "&DISK_GET_FILE=" + _filename);
+                    HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://" + m_IPAddress + ":" + m_Http_Port + "/cgi-bin/system?USER=" + m_Admin + "&PWD=" + m_Password + "&DISK_GET_FILE=" + _filename);
                     HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                     Stream stream = response.GetResponseStream();
                     stream.ReadTimeout = 120000;
@@ -2288,6 +2291,7 @@ namespace RALVIBEX.View_Control
                         if (RealSize > 0)
                         {
                             fs.Write(Buffer, 0, RealSize);
+                            fs.Flush();                     //the checks below read the files through KMpeg4
                             if (!IsOneI)           //是否為第一個I幀
                             {
                                 if (CheckStartTime()) //正確則儲存
@@ -2308,6 +2312,7 @@ namespace RALVIBEX.View_Control
                             {
                                 fs2.Write(Buffer, 0, RealSize);     //繼續存儲
                             }
+                            fs2.Flush();
                             if (CheckEndTime())                //result為True時結束
                             {
                                 fs2.Close();
@@ -2435,6 +2440,8 @@ namespace RALVIBEX.View_Control
                     fs.Close();
                     fs.Dispose();
                 }
+                // A range that ends after the last file leaves the loop without IsEnd: the export is closed here.
+                fs2.Close();
             }
             catch
             {

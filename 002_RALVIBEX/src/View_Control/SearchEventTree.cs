@@ -30,6 +30,9 @@ namespace RALVIBEX.View_Control
 
         public delegate void AskTreeHeight();
         public event AskTreeHeight m_AskTreeHeight;
+
+        public delegate void FileListCallback(string XML_String, string DeviceName);
+        public event FileListCallback m_FileListCallbackEvent;
         #endregion
 
         #region Try Device CGI
@@ -520,6 +523,7 @@ namespace RALVIBEX.View_Control
                     }
                 }
             }
+            if (m_FileListCallbackEvent != null) m_FileListCallbackEvent(XML_String, DeviceName);
             return true;
         }
         //資料總表Order By
