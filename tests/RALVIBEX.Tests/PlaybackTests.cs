@@ -1,0 +1,203 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using RALVIBEX.Class;
+using RALVIBEX.UI_Control;
+using RALVIBEX.View_Control;
+using Xunit;
+
+namespace RALVIBEX.Tests
+{
+    /// <summary>
+    /// The playback tab after the admin's first login, with the two stand-in cameras added through the
+    /// device search: event search, playing a result, snapshot, download and export.
+    /// </summary>
+    public class PlaybackTests : IDisposable
+    {
+        readonly string m_Export = Path.Combine(Path.GetTempPath(), "ralvibex-export-" + Guid.NewGuid().ToString("N"));
+        FormMain m_Main;
+        Playback_VideoControl m_Video;
+
+        public PlaybackTests()
+        {
+            ProgramFolder.FirstRun();
+            Directory.CreateDirectory(m_Export);
+            SystemConfig config = new SystemConfig();
+            config.CreateXML();
+            config.SetSystemConfigSetting(new SystemConfig.SystemInfo { EnableDeviceID = "1", EnableDeviceName = "1", EnableDateTime = "1", OSDPosition = "Top-Left", EventOSDPosition = "Top-Right", ExportFilePath = m_Export });
+            config.SaveXML(ProgramFolder.DataFile("SystemConfig.xml"));
+        }
+
+        public void Dispose()
+        {
+            if (m_Video != null)
+                m_Video.Stop();
+            Ui.CloseAll();
+            Directory.Delete(m_Export, true);
+        }
+
+        /// <summary>Logs in, adds both cameras in the device search, opens Playback and searches both.</summary>
+        List<SearchResultItem> Search()
+        {
+            Ui.Answer<DeviceSearchForm>(f =>
+            {
+                var cards = Ui.Get<System.Collections.IList>(f, "m_CardList");
+                Ui.PumpUntil(() => cards.Count == 2 && cards.Cast<DeviceCard>().All(c => c.ConnectSuccess), 30000);
+                Ui.Click(f, "Panel_BtnSelectAll_MouseClick");
+                Ui.Click(f, "ralviBex_ButtonApply_MouseClick");
+            });
+            m_Main = new FormMain();
+            m_Main.Show();
+            FormLogin login = null;
+            Assert.True(Ui.PumpUntil(() => (login = Ui.OpenForm<FormLogin>()) != null && login.Visible));
+            Ui.Get<RALVIBEX_TextBox>(login, "txt_UserName").Text = "Admin";
+            Ui.Get<RALVIBEX_TextBox>(login, "txt_Password").Text = "123456";
+            Ui.Call(login, "DoLogin");
+            Ui.Click(m_Main, "btn_Tab_PlayBack_MouseClick");
+            m_Video = Ui.Get<Playback_VideoControl>(m_Main, "playback_videocontrol");
+
+            Ui.Answer<FormSearchEvent>(f =>
+            {
+                Ui.Click(f, "Label_SelectAll_MouseClick", "Label_SelectAll");
+                Ui.Click(f, "ralvibex_Button_Apply_MouseClick");
+            });
+            Ui.Get<NvrCheckBox>(m_Main, "Playback_btn_Search").Checked = true;
+            Ui.Click(m_Main, "Playback_btn_Search_MouseClick");
+            SearchEventTree results = Ui.Get<SearchEventTree>(Ui.Get<ListTreeView>(m_Main, "m_ListView"), "m_SearchResultList");
+            return Ui.Get<List<SearchResultItem>>(results, "EventItems");
+        }
+
+        /// <summary>Double-clicks a result, as the user starts playing it, and waits until it plays.</summary>
+        void Play(SearchResultItem item)
+        {
+            Ui.Call(item, "SearchResultItem_MouseDoubleClick", item, new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0));
+            Assert.True(Ui.PumpUntil(() => Now() > Ui.Get<DateTime>(m_Main, "Playback_StartTime") && Now() <= Ui.Get<DateTime>(m_Main, "Playback_EndTime")));
+        }
+
+        DateTime Now()
+        {
+            return Ui.Get<DateTime>(m_Main, "Playback_CurrentTime");
+        }
+
+        /// <summary>Where the player keeps a result's recording while it plays.</summary>
+        static string Downloaded(SearchResultItem item)
+        {
+            return Path.Combine(ProgramFolder.Path, "TempDownload", Ui.Get<string>(item, "File_Name").Replace('/', '_'));
+        }
+
+        string[] Exported(string pattern)
+        {
+            return Directory.GetFiles(m_Export, pattern);
+        }
+
+        [Fact]
+        public void The_search_lists_both_cameras_recordings_and_a_chosen_one_hands_its_device_list_to_playback()
+        {
+            List<SearchResultItem> items = Search();
+            DataTable shown = Ui.Get<DataTable>(Ui.Get<SearchEventTree>(Ui.Get<ListTreeView>(m_Main, "m_ListView"), "m_SearchResultList"), "SearchEvent_Result_Total");
+            Assert.Equal(new[] { "1  Cam1", "2  Cam2" }, shown.Rows.Cast<DataRow>().Select(r => (string)r["DeviceeName"]).Distinct().OrderBy(s => s));
+
+            // A click chooses the result (and its device) without playing it.
+            SearchResultItem item = items.Last();
+            Ui.Call(item, "SearchResultItem_MouseClick", item, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+
+            string device = Ui.Get<string>(item, "Device_name");
+            Func<IEnumerable<DataRow>, string[]> files = t => t.Select(r => r["DeviceeName"] + " " + r["StartTime"] + " " + r["FileName"]).OrderBy(s => s).ToArray();
+            Assert.Equal(files(shown.Rows.Cast<DataRow>().Where(r => (string)r["DeviceeName"] == device)), files(Ui.Get<DataTable>(m_Main, "PlayBack_DataTable").Rows.Cast<DataRow>()));
+            Assert.Equal(device, Ui.Get<string>(m_Main, "Device_IndexName"));
+        }
+
+        [Fact]
+        public void A_result_downloads_and_plays_with_pause_step_speed_seek_replay_and_its_end_reported()
+        {
+            SearchResultItem item = Search().Last();
+            Play(item);
+            DateTime start = Ui.Get<DateTime>(m_Main, "Playback_StartTime"), end = Ui.Get<DateTime>(m_Main, "Playback_EndTime");
+            Assert.True(File.Exists(Downloaded(item)));
+
+            Ui.Click(m_Main, "Playback_btn_Pause_MouseClick");
+            DateTime paused = Now();
+            Ui.Pump(1500);
+            Assert.Equal(paused, Now());
+
+            // At speed 0 Play steps one frame; the recording has two frames a second.
+            Ui.Call(m_Main, "ChangeSpeed", 0f);
+            Ui.Click(m_Main, "Playback_btn_Play_MouseClick");
+            Ui.Pump(500);
+            Ui.Click(m_Main, "Playback_btn_Play_MouseClick");
+            Assert.True(Ui.PumpUntil(() => Now() == paused.AddSeconds(1)));
+            Ui.Pump(1000);
+            Assert.Equal(paused.AddSeconds(1), Now());
+
+            Ui.Call(m_Main, "ChangeSpeed", 1f);
+            Ui.Call(m_Main, "playback_Bar1_evt_DoSetingTime", start.AddSeconds(10));
+            Assert.True(Ui.PumpUntil(() => Now() >= start.AddSeconds(10) && Now() < start.AddSeconds(14)));
+            Ui.Click(m_Main, "Playback_btn_RePlay_MouseClick");
+            // The time label follows the current time.
+            Assert.True(Ui.PumpUntil(() => Now() < start.AddSeconds(4) && Ui.Get<Label>(m_Main, "lal_PlayCurrentTime").Text.StartsWith("00:00:0")));
+
+            Ui.Call(m_Main, "playback_Bar1_evt_DoSetingTime", end.AddSeconds(-2));
+            Assert.True(Ui.PumpUntil(() => Ui.Get<bool>(m_Video, "IsPlayEnd"), 20000));
+            Assert.Equal(end, Now());
+            Assert.True(Ui.PumpUntil(() => Ui.Get<NvrCheckBox>(m_Main, "Playback_btn_Pause").Checked));
+        }
+
+        [Fact]
+        public void The_paused_frame_is_saved_as_a_snapshot_in_the_export_folder()
+        {
+            Play(Search().Last());
+            Ui.Click(m_Main, "Playback_btn_Pause_MouseClick");
+            // Paused, the stand-in stops drawing the OSD from its own thread (see the report on libgdiplus text).
+            Ui.Pump(1000);
+
+            Ui.Call(m_Main, "playback_DoSnapshot");
+
+            string file = Assert.Single(Exported("*.jpg"));
+            Assert.Matches(@"[/\\][12]_\d{14}_\d{3}\.jpg$", file);
+            Assert.True(new FileInfo(file).Length > 0);
+        }
+
+        [Fact]
+        public void The_current_clip_downloads_to_the_export_folder_with_its_progress_dialog()
+        {
+            SearchResultItem item = Search().Last();
+            Play(item);
+
+            // The click waits in the progress dialog until 100 %; if it never gets there, its Cancel ends the wait.
+            Timer cancel = new Timer { Interval = 20000 };
+            cancel.Tick += delegate { cancel.Stop(); Ui.Click(Ui.OpenForm<FormWating>(), "ralvibex_Btn_Close_MouseClick"); };
+            cancel.Start();
+            Ui.Click(m_Main, "Playback_btn_Download_MouseClick");
+            cancel.Dispose();
+
+            Assert.Equal("100%", Ui.Get<Label>(Ui.OpenForm<FormWating>(), "label1").Text);
+            string file = Assert.Single(Exported("*.raw"));
+            Assert.Equal(File.ReadAllBytes(Downloaded(item)), File.ReadAllBytes(file));
+        }
+
+        [Fact]
+        public void Export_from_the_video_menu_writes_the_time_range_to_a_raw_file_and_closes_its_mask()
+        {
+            SearchResultItem item = Search().Last();
+            Play(item);
+            ToolStripItem export = Ui.Get<ToolStripItem>(m_Video, "ExportVedioToolStripMenuItem");
+
+            Ui.Call(m_Video, "Playback_ToolStripMenuItem_MouseUp", export, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+            Assert.True(Ui.Get<Panel>(m_Main, "panel_ExportVideo").Visible);
+            Ui.Click(m_Main, "btn_Ok_MouseClick");
+
+            Assert.True(Ui.PumpUntil(() => Ui.Get<object>(m_Main, "m_ProcessWaiting") == null, 30000));
+            Assert.False(Ui.Get<Panel>(m_Main, "panel_ExportVideo").Visible);
+            // Named after the played device's index and the range's start; the one recording in the range, from that device.
+            string file = Assert.Single(Exported("*.raw"));
+            Assert.Matches(@"[/\\][12]_\d{14}\.raw$", file);
+            Assert.InRange(new FileInfo(file).Length, 1, long.Parse(Ui.Get<string>(item, "File_Size").Replace("KB", "")) * 1000);
+            byte[] head = new byte[4];
+            using (FileStream stream = File.OpenRead(file)) stream.Read(head, 0, 4);
+            Assert.Equal(new byte[] { 0, 0, 1, 0xB2 }, head);
+        }
+    }
+}
