@@ -3468,7 +3468,7 @@ namespace RALVIBEX.View_Control
             this.ExportVedioToolStripMenuItem.Name = "ExportVedioToolStripMenuItem";
             this.ExportVedioToolStripMenuItem.Size = new System.Drawing.Size(170, 22);
             this.ExportVedioToolStripMenuItem.Text = "               Export Vedio";
-            this.ExportVedioToolStripMenuItem.Visible = false;
+            this.ExportVedioToolStripMenuItem.Visible = true;
             this.ExportVedioToolStripMenuItem.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Playback_ToolStripMenuItem_MouseDown);
             this.ExportVedioToolStripMenuItem.MouseEnter += new System.EventHandler(this.Playback_ToolStripMenuItem_MouseEnter);
             this.ExportVedioToolStripMenuItem.MouseLeave += new System.EventHandler(this.Playback_ToolStripMenuItem_MouseLeave);
