@@ -37,7 +37,7 @@ namespace RALVIBEX.Tests
         {
             foreach (string name in new[] { "UserConfig.xml", "SystemConfig.xml", "DeviceConfig.xml" })
                 File.Delete(System.IO.Path.Combine(Path, "DataSource", name));
-            foreach (string file in Directory.GetFiles(System.IO.Path.Combine(Path, "UserData"), "*.xml", SearchOption.TopDirectoryOnly))
+            foreach (string file in Directory.GetFiles(System.IO.Path.Combine(Path, "UserData"), "*", SearchOption.TopDirectoryOnly))
                 File.Delete(file);
             Properties.Settings.Default.Reset();
             Properties.Settings.Default["Search_Address"] = "127.0.0.1";
