@@ -378,6 +378,10 @@ namespace RALVIBEX.UI_Control
         /// </summary>
         private void Panel_MouseClick(object sender, MouseEventArgs e)
         {
+            // Mono raises MouseClick also on a release outside the control, where .NET does not:
+            // a drag that ends on a view is a drop, not a click.
+            if (!((Control)sender).ClientRectangle.Contains(e.Location))
+                return;
             //判斷點擊位置
             if (e.Button == MouseButtons.Left)
             {
@@ -394,6 +398,10 @@ namespace RALVIBEX.UI_Control
         /// </summary>
         private void PanelItem_MouseClick(object sender, MouseEventArgs e)
         {
+            // Mono raises MouseClick also on a release outside the control, where .NET does not:
+            // a drag that ends on a view is a drop, not a click.
+            if (!((Control)sender).ClientRectangle.Contains(e.Location))
+                return;
             //判斷點擊位置
             if (e.Button == MouseButtons.Left)
             {
