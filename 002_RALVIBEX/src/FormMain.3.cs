@@ -240,6 +240,9 @@ namespace RALVIBEX
                 panel_Btn_Media2.Tag = "OFF";
                 panel_Btn_Media1.BackgroundImage = Properties.Resources.control_panel_icon_media1_Disable;
                 panel_Btn_Media2.BackgroundImage = Properties.Resources.control_panel_icon_media2_Disable;
+                // The DO and audio-out buttons go off too: a device on no view leaves no view
+                // current, and a device on a view turns them back on through its device info.
+                InitialControlPanelView();
                 VideoControler_Live.SetVideoControl_Focus(Device_IndexName);
             }
             if (select_type == Select_Type.PlayBack)

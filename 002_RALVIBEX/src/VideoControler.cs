@@ -1853,6 +1853,12 @@ namespace RALVIBEX
         #region hotkey
         public void Hotkey_showZoominlocation()
         {
+            // -1: a focus from the device tree found no view.
+            if (Index_VideoControl == -1)
+            {
+                return;
+            }
+
             VC[Index_VideoControl].setShowZoominlocation();
         }
         /// <summary>
