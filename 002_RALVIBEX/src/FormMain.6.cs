@@ -40,7 +40,11 @@ namespace RALVIBEX
         {
           // TopMost is dropped so the opened folder window is not held behind this form.
           TopMost = false;
-          System.Diagnostics.Process.Start(System_Info.ExportFilePath);
+          // Mono's shell execute cannot open a folder; on Linux the desktop's opener is xdg-open.
+          if (Environment.OSVersion.Platform == PlatformID.Unix)
+            System.Diagnostics.Process.Start("xdg-open", "\"" + System_Info.ExportFilePath + "\"");
+          else
+            System.Diagnostics.Process.Start(System_Info.ExportFilePath);
         }
       }
     }
