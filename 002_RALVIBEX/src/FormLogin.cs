@@ -484,7 +484,7 @@ namespace RALVIBEX
                     UserID = user_info2[i].Name;
                 }
             }
-            if (!File.Exists(Application.StartupPath + @"\UserData\" + UserID + ".XML"))
+            if (!File.Exists(Application.StartupPath + @"\UserData\" + UserID + ".xml"))
             {
                 LiveView_Layout liveview_layout = new LiveView_Layout();
                 liveview_layout.CreateXML(FormMain.LAYOUT.LAYOUT_1, UserID);
@@ -496,7 +496,7 @@ namespace RALVIBEX
                 dict.Add("0", "0");
                 layoutInfo.m_ViewLocationList = dict;
                 liveview_layout.SetLiveViewInfo(layoutInfo);
-                liveview_layout.SaveXML(Application.StartupPath + @"\UserData\" + UserID + ".XML");
+                liveview_layout.SaveXML(Application.StartupPath + @"\UserData\" + UserID + ".xml");
             }
         }
         #endregion

@@ -107,7 +107,7 @@ namespace RALVIBEX.Tests
             Ui.Click(main, "btn_Tab_PlayBack_MouseClick", "btn_Tab_PlayBack");
 
             LiveView_Layout saved = new LiveView_Layout();
-            Assert.True(saved.LoasXML(Path.Combine(ProgramFolder.Path, "UserData", "Admin.XML")));
+            Assert.True(saved.LoasXML(Path.Combine(ProgramFolder.Path, "UserData", "Admin.xml")));
             Assert.Equal(FormMain.LAYOUT.LAYOUT_9, saved.GetLiveViewInfo().m_Layout);
             Assert.Equal(new[] { "1", "2", "0" }, saved.GetLiveViewInfo().m_ViewLocationList.Values.Take(3));
 

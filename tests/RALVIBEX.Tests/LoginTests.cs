@@ -42,7 +42,7 @@ namespace RALVIBEX.Tests
             Assert.Equal(UserConfig.TYPE_GROUP.USER, users[1].GroupType);
             Assert.All(users, u => Assert.Equal("123456", u.PasswordX));
             // The admin's first live layout is made under the name the main window reads it by.
-            Assert.True(File.Exists(Path.Combine(ProgramFolder.Path, "UserData", "Admin.XML")));
+            Assert.True(File.Exists(Path.Combine(ProgramFolder.Path, "UserData", "Admin.xml")));
         }
 
         [Fact]
