@@ -20,6 +20,7 @@ namespace RalnoLio
     {
         private IntPtr _h;
         private bool _autoReconnect;
+        private IntPtr _renderWindow;
 
         private readonly AfterRenderCallbackEx _afterRender;
         private readonly TimeCodeCallback _timeCode;
@@ -59,7 +60,7 @@ namespace RalnoLio
         public ZalvarelAdapter()
         {
             _h = KOpenInterface();
-            KSetAfterRenderCallbackEx(_h, 0, _afterRender = (up, hdc) => Raise(AfterRenderReceived, () => new VC.AfterRenderEventArgs(hdc)));
+            KSetAfterRenderCallbackEx(_h, 0, _afterRender = (up, hdc) => OnRenderWindow(() => Raise(AfterRenderReceived, () => new VC.AfterRenderEventArgs(hdc))));
             KSetTimeCodeCallback(_h, 0, _timeCode = (up, t) => Raise(DateTimeReceived, () => new VC.DateTimeEventArgs(Time(t))));
             KSetImageCallback3(_h, 0, _image = (up, b2, bmi, buf, len, w, h) => Raise(ImageReceived, () => new VC.EventArgs<byte[]>(Copy(buf, len))));
             KSetRawDataCallback(_h, 0, _rawData = (up, type, buf, len) => Raise(RawDataReceived, () => new VC.RawDataEventArgs()));
@@ -84,6 +85,23 @@ namespace RalnoLio
                 T e;
                 if (handler != null && (e = args()) != null)
                     handler(this, e);
+            }
+            catch { }
+        }
+
+        /// <summary>
+        /// Drawing over a rendered frame runs on the thread that owns the render window, while the
+        /// library waits: GDI+ under Mono (libgdiplus) can't draw text on two threads at once.
+        /// </summary>
+        private void OnRenderWindow(Action draw)
+        {
+            try
+            {
+                System.Windows.Forms.Control window = System.Windows.Forms.Control.FromHandle(_renderWindow);
+                if (window != null && window.InvokeRequired)
+                    window.Invoke(draw);
+                else
+                    draw();
             }
             catch { }
         }
@@ -187,6 +205,7 @@ namespace RalnoLio
         public void SetRenderInfo(ref VC.MediaRenderSettings render)
         {
             Rectangle a = render.RenderArea;
+            _renderWindow = render.HWnd;
             MediaRenderInfo info = new MediaRenderInfo { hWnd = render.HWnd, rect = new Rect { left = a.Left, top = a.Top, right = a.Right, bottom = a.Bottom } };
             KSetRenderInfo(_h, ref info);
         }

@@ -57,6 +57,8 @@ static pthread_mutex_t gmu = PTHREAD_MUTEX_INITIALIZER;
 static void *dpy;
 static int (*mkg)(unsigned long, void *, void **), (*clr)(void *, uint32_t), (*delg)(void *), (*xflush)(void *);
 
+static void no_overlay(uint32_t up, void *g) { (void)up; (void)g; }
+
 static void after_render(kh_t *h, unsigned long win, cb_hdc fn, uint32_t up)
 {
     static int tried;
@@ -218,7 +220,9 @@ static void *worker(void *p)
         uint32_t rup = h->up[CB_RES], tup = h->up[CB_TIME];
         cb_img img = show ? (cb_img)h->fn[CB_IMG] : NULL;
         cb_up done = fin ? (cb_up)h->fn[CB_DONE] : NULL;
-        cb_hdc after = h->render_on && (show || (h->live && h->connected)) ? (cb_hdc)h->fn[CB_AFTER] : NULL;
+        /* A file's frame is shown without the overlay callback: its overlay would be drawn straight
+         * from this thread, and GDI+ under Mono (libgdiplus) can't draw text on two threads at once. */
+        cb_hdc after = h->render_on && (show || (h->live && h->connected)) ? (h->live ? (cb_hdc)h->fn[CB_AFTER] : no_overlay) : NULL;
         uint32_t iup = h->up[CB_IMG], dup = h->up[CB_DONE], aup = h->up[CB_AFTER];
         unsigned long win;
         memcpy(&win, h->render + 8, sizeof win);
