@@ -187,6 +187,12 @@ namespace RALVIBEX.Tests
 
             Ui.Call(m_Video, "Playback_ToolStripMenuItem_MouseUp", export, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
             Assert.True(Ui.Get<Panel>(m_Main, "panel_ExportVideo").Visible);
+            // The range, chosen in the panel's calendars, holds the recording and 5 s each side (the others are minutes away).
+            DateTime start = DateTime.Parse(Ui.Get<string>(item, "Start_Time")), from = start.AddSeconds(-5), to = DateTime.Parse(Ui.Get<string>(item, "End_Time")).AddSeconds(5);
+            Ui.Click(m_Main, "Cmb_ExportFileStartTimeDate_MouseClick");
+            Ui.Call(m_Main, "Canlendar_evt_ReturnDateTime_StartTime", from);
+            Ui.Click(m_Main, "Cmb_ExportFileEndTimeDate_MouseClick");
+            Ui.Call(m_Main, "Canlendar_evt_ReturnDateTime_EndTime", to);
             Ui.Click(m_Main, "btn_Ok_MouseClick");
 
             Assert.True(Ui.PumpUntil(() => Ui.Get<object>(m_Main, "m_ProcessWaiting") == null, 30000));
@@ -194,10 +200,17 @@ namespace RALVIBEX.Tests
             // Named after the played device's index and the range's start; the one recording in the range, from that device.
             string file = Assert.Single(Exported("*.raw"));
             Assert.Matches(@"[/\\][12]_\d{14}\.raw$", file);
-            Assert.InRange(new FileInfo(file).Length, 1, long.Parse(Ui.Get<string>(item, "File_Size").Replace("KB", "")) * 1000);
-            byte[] head = new byte[4];
-            using (FileStream stream = File.OpenRead(file)) stream.Read(head, 0, 4);
-            Assert.Equal(new byte[] { 0, 0, 1, 0xB2 }, head);
+            // Frames (00 00 01 B2, len, MEDIA_DEVICE_STATUS: UTC seconds, zone index, zone minutes at +42): the recording's
+            // from its start, then the time stamps the program adds to the range's end; none outside the range.
+            byte[] data = File.ReadAllBytes(file);
+            List<DateTime> times = new List<DateTime>();
+            for (int at = 0; at < data.Length; at += 12 + BitConverter.ToInt32(data, at + 8))
+            {
+                Assert.Equal(new byte[] { 0, 0, 1, 0xB2 }, data.Skip(at).Take(4));
+                times.Add(new DateTime(1970, 1, 1).AddSeconds(BitConverter.ToUInt32(data, at + 12)).AddHours(data[at + 16] - 12).AddMinutes(data[at + 42]));
+            }
+            Assert.Equal(start, times[0]);
+            Assert.All(times, t => Assert.InRange(t, from, to));
         }
     }
 }
