@@ -45,17 +45,30 @@ typedef struct {
     frame_t *fr; int nfr, next, done, playing; long long size;
     double cur0, wall0;
     uint32_t w, h; uint8_t *buf;
-    void *g; unsigned long gwin;
+    void *g; unsigned long gwin, deadwin;
     int resized, reconnect, dout, ptz_proto, ptz_cmd[4], audio; uint32_t last_tc;
     uint8_t video_cfg[32], motion[68], motion_ex[136], pir[12], protocol[584];
     int quad[Q_N][4]; char title[4][64];
 } kh_t;
 
 /* After-render gets a libgdiplus graphics on the render window (managed Graphics.FromHdc accepts it),
- * drawn from one X connection that stays open; without X or libgdiplus it is not fired. */
+ * drawn from one X connection that stays open; without X or libgdiplus it is not fired.
+ * X errors on that connection (a window destroyed while its handle still renders) are taken here
+ * and not handed to the program's handler; a window found gone is not drawn again. */
 static pthread_mutex_t gmu = PTHREAD_MUTEX_INITIALIZER;
 static void *dpy;
-static int (*mkg)(unsigned long, void *, void **), (*clr)(void *, uint32_t), (*delg)(void *), (*xflush)(void *);
+static int xerr;
+static int (*mkg)(unsigned long, void *, void **), (*clr)(void *, uint32_t), (*delg)(void *), (*xsync)(void *, int);
+static int (*xattr)(void *, unsigned long, void *);
+typedef int (*xhandler)(void *, void *);
+static xhandler xprev;
+
+static int on_xerror(void *d, void *e)
+{
+    if (d != dpy) return xprev ? xprev(d, e) : 0;
+    xerr = 1;
+    return 0;
+}
 
 static void no_overlay(uint32_t up, void *g) { (void)up; (void)g; }
 
@@ -66,19 +79,26 @@ static void after_render(kh_t *h, unsigned long win, cb_hdc fn, uint32_t up)
     if (!tried++) {
         void *x = dlopen("libX11.so.6", RTLD_NOW), *gp = dlopen("libgdiplus.so.0", RTLD_NOW);
         void *(*xopen)(const char *) = x ? dlsym(x, "XOpenDisplay") : NULL;
-        xflush = x ? dlsym(x, "XFlush") : NULL;
+        xhandler (*xseterr)(xhandler) = x ? dlsym(x, "XSetErrorHandler") : NULL;
+        xsync = x ? dlsym(x, "XSync") : NULL;
+        xattr = x ? dlsym(x, "XGetWindowAttributes") : NULL;
         mkg = gp ? dlsym(gp, "GdipCreateFromXDrawable_linux") : NULL;
         clr = gp ? dlsym(gp, "GdipGraphicsClear") : NULL;
         delg = gp ? dlsym(gp, "GdipDeleteGraphics") : NULL;
-        dpy = xopen && xflush && mkg && clr && delg ? xopen(NULL) : NULL;
+        dpy = xopen && xseterr && xsync && xattr && mkg && clr && delg ? xopen(NULL) : NULL;
+        if (dpy) xprev = xseterr(on_xerror);
     }
     if (h->g && (h->gwin != win || !fn)) { delg(h->g); h->g = NULL; }
     if (dpy && win && fn && !h->g && mkg(win, dpy, &h->g)) h->g = NULL;
     h->gwin = win;
-    if (h->g) {
+    if (h->g && win != h->deadwin) {
+        xsync(dpy, 0); /* errors of earlier requests (another window's) are not this window's */
+        xerr = 0;
         clr(h->g, 0xff808080);
         fn(up, h->g);
-        xflush(dpy);
+        xsync(dpy, 0);
+        char attr[256]; /* XWindowAttributes */
+        if (xerr && !xattr(dpy, win, attr)) h->deadwin = win;
     }
     pthread_mutex_unlock(&gmu);
 }
