@@ -489,7 +489,7 @@ namespace RALVIBEX
                 while (spanRetry.TotalMilliseconds < 10000 && !m_StopCardSnapshot)
                 {
                     System.Threading.Thread.Sleep(1);
-                    Application.DoEvents();
+                    // No Application.DoEvents on this worker thread: under Mono it reads the UI thread's X events.
                     spanRetry = DateTime.Now.Subtract(retryDateTime);
                 }
             }

@@ -403,7 +403,7 @@ namespace RALVIBEX
             for (int i = 0; i < 3; i++)
             {
                 Thread.Sleep(1);
-                Application.DoEvents();
+                // No Application.DoEvents on this worker thread: under Mono it reads the UI thread's X events.
             }
             IsNodeDown = false;
             ControlVisible(panel_dragdrop, false);

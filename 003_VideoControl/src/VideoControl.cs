@@ -1935,7 +1935,7 @@ namespace VideoControl
                     while (i < 10000 && IsDisconnect == false)
                     {
                         Thread.Sleep(10);
-                        Application.DoEvents();
+                        // No Application.DoEvents on this worker thread: under Mono it reads the UI thread's X events.
                         i += 10;
                     }
                     ControlVisible(pic_Loading, true);
@@ -2574,7 +2574,7 @@ namespace VideoControl
                         return;
                 }
                 Thread.Sleep(10);
-                Application.DoEvents();
+                // No Application.DoEvents on this worker thread: under Mono it reads the UI thread's X events.
             } while (haveOpticalPTZ_Mode);
         }
         /// <summary>
@@ -2586,7 +2586,7 @@ namespace VideoControl
             do
             {
                 Thread.Sleep(500);
-                Application.DoEvents();
+                // No Application.DoEvents on this worker thread: under Mono it reads the UI thread's X events.
                 if (DoPTZ)
                 {
                     Point movePoint;

@@ -3002,7 +3002,7 @@ namespace RALVIBEX.View_Control
                         System.Threading.Thread.Sleep(1);
                         if (m_Status == PLAYBACK_STATUS.PAUSE)
                         {
-                            Application.DoEvents();
+                            // No Application.DoEvents on this worker thread: under Mono it reads the UI thread's X events.
                         }
                         else
                         {
@@ -3143,7 +3143,7 @@ namespace RALVIBEX.View_Control
                 if (m_Status == PLAYBACK_STATUS.PAUSE)
                 {
                     System.Threading.Thread.Sleep(1);
-                    Application.DoEvents();
+                    // No Application.DoEvents on this worker thread: under Mono it reads the UI thread's X events.
                 }
                 else
                 {
