@@ -501,6 +501,9 @@ namespace RALVIBEX
                 SetVolumn(Volumn_Value);
                 VC[index].Play();
                 VC[index].Initial_PTZ();//initializing PTZ protocol
+                // Initial_PTZ waits for the picture; a teardown that came meanwhile is ignored too.
+                if (DisConnect_All)
+                    return;
 
                 // PTZ setup and the device-info event are only for the view the user is working
                 // with.
