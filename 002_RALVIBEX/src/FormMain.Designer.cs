@@ -435,7 +435,7 @@ namespace RALVIBEX {
             this.panel_Btn_Layout1.Size = new System.Drawing.Size(26, 22);
             this.panel_Btn_Layout1.TabIndex = 0;
             this.panel_Btn_Layout1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.panel_Btn_Layout1_MouseClick);
-            this.panel_Btn_Layout1.MouseEnter += new System.EventHandler(this.panel_Btn_Layout1_MouseLeave);
+            this.panel_Btn_Layout1.MouseEnter += new System.EventHandler(this.panel_Btn_Layout1_MouseEnter);
             this.panel_Btn_Layout1.MouseLeave += new System.EventHandler(this.panel_Btn_Layout1_MouseLeave);
             // 
             // panel_PlaybackControl

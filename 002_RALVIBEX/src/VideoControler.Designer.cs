@@ -69,7 +69,7 @@ namespace RALVIBEX
             this.opticalPTZToolStripMenuItem.Name = "opticalPTZToolStripMenuItem";
             this.opticalPTZToolStripMenuItem.Size = new System.Drawing.Size(175, 22);
             this.opticalPTZToolStripMenuItem.Text = "               Optical PTZ";
-            this.opticalPTZToolStripMenuItem.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Live_SubToolStripMenuItem_MouseDown);
+            this.opticalPTZToolStripMenuItem.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Live_ToolStripMenuItem_MouseDown);
             this.opticalPTZToolStripMenuItem.MouseEnter += new System.EventHandler(this.Live_ToolStripMenuItem_MouseEnter);
             this.opticalPTZToolStripMenuItem.MouseLeave += new System.EventHandler(this.Live_ToolStripMenuItem_MouseLeave);
             this.opticalPTZToolStripMenuItem.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Live_ToolStripMenuItem_MouseUp);

@@ -1382,6 +1382,7 @@ namespace RALVIBEX
                     if (sender.Equals(fisheyeModeToolStripMenuItem.DropDownItems[i]))
                     {
                         _mouseDown[i] = false;
+                        SetFishEyeMode();
                         return;
                     }
                 }
