@@ -200,6 +200,7 @@ namespace RALVIBEX
                     info.DeviceName = string.Format("{0}  {1}", tempdeviceinfo[i].Index.ToString(), tempdeviceinfo[i].Name);
                     info.Index = tempdeviceinfo[i].Index;
                     info.Http_Port = tempdeviceinfo[i].HTTP_Port;
+                    info.HasStorage = tempdeviceinfo[i].HasStorage;
                     Total_DeviceInfo.Add(info);
                 }
             }
