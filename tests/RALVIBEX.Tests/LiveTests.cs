@@ -36,11 +36,14 @@ namespace RALVIBEX.Tests
             Directory.Delete(m_Export, true);
         }
 
-        /// <summary>Closes the main window as the user exits: that leaves Live and disconnects every view.</summary>
+        /// <summary>Closes the main window as the user exits, its views disconnected as the end of the program would end them.</summary>
         static void Exit()
         {
             foreach (FormMain main in Application.OpenForms.OfType<FormMain>().ToList())
+            {
+                Ui.Disconnect(main);
                 main.Close();
+            }
         }
 
         static FormMain LogIn()
@@ -52,6 +55,8 @@ namespace RALVIBEX.Tests
                     Ui.Click(f, "Panel_BtnSelectAll_MouseClick");
                     Ui.Click(f, "ralviBex_ButtonApply_MouseClick");
                 }
+                else
+                    Ui.Click(f, "ralvibex_Btn_Close_MouseClick");
             });
             FormMain main = new FormMain();
             main.Show();
@@ -278,6 +283,67 @@ namespace RALVIBEX.Tests
             Ui.Click(main, "panel_Btn_DO1_MouseClick");
             Ui.Call(main, "FormMain_KeyDown", main, new KeyEventArgs(Keys.Control | Keys.D1));
             Assert.False(Shown(main)[1].m_DO1using);
+        }
+
+        [Fact]
+        public void Optical_PTZ_steers_toward_the_pointer_and_the_menu_switches_to_digital_PTZ_where_PgUp_zooms_in()
+        {
+            FormMain main = LogIn();
+            Playing(main, 0, 1);
+            VideoControl.VideoControl cam1 = Views(main)[0];
+            Ui.Call(cam1, "VideoControl_MouseUp", cam1, Left());
+            Assert.Equal(PTZ_Mode.OpticalPTZ, cam1.ptz_mode);
+            Assert.True(Ui.PumpUntil(() => Ui.Get<bool>(cam1, "haveOpticalPTZ_Mode")));
+
+            Ui.Call(cam1, "VideoControl_MouseDown", cam1, Left(cam1.Width - 20, cam1.Height / 2));
+            Assert.True(Ui.PumpUntil(() => Ui.Get<PtzMoveOperation>(cam1, "PTZ_MoveOp") == PtzMoveOperation.Right));
+            Ui.Call(cam1, "VideoControl_MouseUp", cam1, Left(cam1.Width - 20, cam1.Height / 2));
+
+            Menu(main, 0, "opticalPTZToolStripMenuItem");
+            Assert.Equal(PTZ_Mode.DigitalPTZ, cam1.ptz_mode);
+            Ui.Call(main, "FormMain_KeyDown", main, new KeyEventArgs(Keys.PageUp));
+            Assert.True(Ui.Get<System.Drawing.Size>(cam1, "m_DigitalPTZsize").Width < Ui.Get<int>(cam1, "Image_Width"));
+
+            Menu(main, 0, "opticalPTZToolStripMenuItem");
+            Assert.Equal(PTZ_Mode.OpticalPTZ, cam1.ptz_mode);
+            Assert.True(Ui.Get<bool>(cam1, "haveOpticalPTZ_Mode"));
+        }
+
+        [Fact]
+        public void The_display_over_a_view_shows_its_id_name_and_time_and_takes_the_DI_motion_and_PIR_that_the_device_reports()
+        {
+            FormMain main = LogIn();
+            Playing(main, 0, 1);
+            VideoControl.VideoControl cam1 = Views(main)[0];
+            DateTime shown = DateTime.MinValue;
+            Assert.True(Ui.PumpUntil(() => DateTime.TryParse(Ui.Get<string>(cam1, "Live_CurrentTime"), out shown)));
+            Assert.True(Math.Abs((shown - DateTime.Now).TotalSeconds) < 5);
+            // The text is drawn in white over the grey picture, at the top left that SystemConfig names.
+            Assert.True(Ui.PumpUntil(() => WhitePixels(cam1, new System.Drawing.Rectangle(0, 0, cam1.Width / 2, 20)) > 20));
+            Assert.Equal(0, WhitePixels(cam1, new System.Drawing.Rectangle(0, cam1.Height / 2, cam1.Width, 20)));
+
+            object adapter = Ui.Get<object>(cam1, "_video");
+            Ui.Get<Delegate>(adapter, "_di").DynamicInvoke(0u, true, false);
+            Ui.Get<Delegate>(adapter, "_motion").DynamicInvoke(0u, (byte)1, (byte)1);
+            Assert.True(Ui.Get<bool>(cam1, "Di1"));
+            Assert.Equal(new[] { true, false, false, false }, Ui.Get<bool[]>(cam1, "Motion_Dection"));
+            Assert.True(Ui.Get<bool>(cam1, "m_Pir"));
+        }
+
+        /// <summary>Counts the white and nearly white pixels that the screen shows in a part of a view.</summary>
+        static int WhitePixels(Control view, System.Drawing.Rectangle part)
+        {
+            using (var shot = new System.Drawing.Bitmap(part.Width, part.Height))
+            {
+                using (var g = System.Drawing.Graphics.FromImage(shot))
+                    g.CopyFromScreen(view.PointToScreen(part.Location), System.Drawing.Point.Empty, part.Size);
+                int white = 0;
+                for (int x = 0; x < part.Width; x++)
+                    for (int y = 0; y < part.Height; y++)
+                        if (shot.GetPixel(x, y).GetBrightness() > 0.9f)
+                            white++;
+                return white;
+            }
         }
     }
 }

@@ -157,8 +157,33 @@ namespace RALVIBEX.Tests
             s_Answers.ForEach(t => t.Dispose());
             s_Answers.Clear();
             foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
+            {
+                Disconnect(form);
                 form.Dispose();
+            }
             Pump(100);
+        }
+
+        /// <summary>
+        /// Disconnects the live views in a control, as the end of the program would end them, and waits
+        /// for their connect threads (Disconnect can return while one still waits for the picture), so
+        /// that nothing calls back into them once they are disposed.
+        /// </summary>
+        public static void Disconnect(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                VideoControl.VideoControl view = child as VideoControl.VideoControl;
+                if (view == null)
+                {
+                    Disconnect(child);
+                    continue;
+                }
+                Thread connecting = Get<Thread>(view, "Thr_Connect");
+                view.Disconnect();
+                if (connecting != null)
+                    PumpUntil(() => !connecting.IsAlive);
+            }
         }
     }
 }

@@ -26,6 +26,8 @@ namespace RALVIBEX.Tests
                     Ui.Click(f, "Panel_BtnSelectAll_MouseClick");
                     Ui.Click(f, "ralviBex_ButtonApply_MouseClick");
                 }
+                else
+                    Ui.Click(f, "ralvibex_Btn_Close_MouseClick");
             });
             return StartupTests.LogIn("Admin", "123456");
         }
@@ -78,6 +80,7 @@ namespace RALVIBEX.Tests
             Assert.NotEmpty(Directory.GetFiles(folder, "*.jpg"));
 
             // The renamed admin logs in at the next start, still as the admin.
+            Ui.Disconnect(main);
             Ui.Click(main, "buttonClos_MouseClick");
             FormMain next = StartupTests.LogIn("Boss", "654321");
             Assert.True(Ui.Get<ToggleButton>(next, "btn_Tab_Setup").Visible);
@@ -138,6 +141,7 @@ namespace RALVIBEX.Tests
             FormMain main = LogInWithCameras();
             Ui.Click(main, "panel_Btn_Layout9_MouseClick");
 
+            Ui.Disconnect(main);
             Ui.Click(main, "buttonClos_MouseClick");
             // Saved under the name the login made the admin's first layout by.
             LiveView_Layout saved = new LiveView_Layout();
