@@ -472,7 +472,7 @@ namespace RALVIBEX
             for (int i = 0; i < Times; i += 2)
             {
                 Thread.Sleep(2);
-                Application.DoEvents();
+                // No Application.DoEvents on this worker thread: under Mono it reads the UI thread's X events.
                 if (bol_CloseThread)
                 {
                     return false;
