@@ -109,7 +109,7 @@ namespace RALVIBEX.Tests
                 if (info != null)
                 {
                     try { return info.Invoke(target, args); }
-                    catch (TargetInvocationException e) { throw e.InnerException; }
+                    catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
                 }
             }
             throw new MissingMethodException(method);
