@@ -3241,6 +3241,8 @@ namespace RALVIBEX.View_Control
         private void make_OSD_Info()
         {
             string[] _namearr = m_DeviceName.Split(' ');           //先從空白隔開
+            // A document of its own: the play thread that Play has just started loads the field's (ConnectFile).
+            RALVIBEX.Class.SystemConfig s = new RALVIBEX.Class.SystemConfig();
             s.LoadXML(Application.StartupPath + "\\DataSource\\SystemConfig.xml");		//載入系統設定檔
             System_Info = s.GetSystemSetting();					//取讀設定的類別成員
             if (_namearr.Length > 2)		//0號為ID 2號為名稱
