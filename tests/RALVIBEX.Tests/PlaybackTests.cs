@@ -141,7 +141,7 @@ namespace RALVIBEX.Tests
 
             Ui.Call(m_Main, "playback_Bar1_evt_DoSetingTime", end.AddSeconds(-2));
             Assert.True(Ui.PumpUntil(() => Ui.Get<bool>(m_Video, "IsPlayEnd"), 20000));
-            Assert.Equal(end, Now());
+            Assert.True(Ui.PumpUntil(() => Now() == end));
             Assert.True(Ui.PumpUntil(() => Ui.Get<NvrCheckBox>(m_Main, "Playback_btn_Pause").Checked));
         }
 
