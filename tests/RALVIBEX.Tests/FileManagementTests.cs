@@ -16,11 +16,7 @@ namespace RALVIBEX.Tests
         public FileManagementTests()
         {
             ProgramFolder.FirstRun();
-            Directory.CreateDirectory(m_Export);
-            SystemConfig config = new SystemConfig();
-            config.CreateXML();
-            config.SetSystemConfigSetting(new SystemConfig.SystemInfo { EnableDeviceID = "1", EnableDeviceName = "1", EnableDateTime = "1", OSDPosition = "Top-Left", EventOSDPosition = "Top-Right", ExportFilePath = m_Export });
-            config.SaveXML(ProgramFolder.DataFile("SystemConfig.xml"));
+            ProgramFolder.ExportTo(m_Export);
         }
 
         public void Dispose()

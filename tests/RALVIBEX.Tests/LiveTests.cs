@@ -22,11 +22,7 @@ namespace RALVIBEX.Tests
         public LiveTests()
         {
             ProgramFolder.FirstRun();
-            Directory.CreateDirectory(m_Export);
-            SystemConfig config = new SystemConfig();
-            config.CreateXML();
-            config.SetSystemConfigSetting(new SystemConfig.SystemInfo { EnableDeviceID = "1", EnableDeviceName = "1", EnableDateTime = "1", OSDPosition = "Top-Left", EventOSDPosition = "Top-Right", ExportFilePath = m_Export });
-            config.SaveXML(ProgramFolder.DataFile("SystemConfig.xml"));
+            ProgramFolder.ExportTo(m_Export);
         }
 
         public void Dispose()
@@ -44,28 +40,6 @@ namespace RALVIBEX.Tests
                 Ui.Disconnect(main);
                 main.Close();
             }
-        }
-
-        static FormMain LogIn()
-        {
-            Ui.Answer<DeviceSearchForm>(f =>
-            {
-                if (Ui.PumpUntil(() => Ui.Get<List<DeviceCard>>(f, "m_CardList").Count(c => c.ConnectSuccess) == 2, 30000))
-                {
-                    Ui.Click(f, "Panel_BtnSelectAll_MouseClick");
-                    Ui.Click(f, "ralviBex_ButtonApply_MouseClick");
-                }
-                else
-                    Ui.Click(f, "ralvibex_Btn_Close_MouseClick");
-            });
-            FormMain main = new FormMain();
-            main.Show();
-            FormLogin login = null;
-            Assert.True(Ui.PumpUntil(() => (login = Ui.OpenForm<FormLogin>()) != null && login.Visible));
-            Ui.Get<RALVIBEX_TextBox>(login, "txt_UserName").Text = "Admin";
-            Ui.Get<RALVIBEX_TextBox>(login, "txt_Password").Text = "123456";
-            Ui.Call(login, "DoLogin");
-            return main;
         }
 
         static VideoControler Grid(FormMain main) { return Ui.Get<VideoControler>(main, "VideoControler_Live"); }
@@ -99,7 +73,7 @@ namespace RALVIBEX.Tests
         [Fact]
         public void Layouts_1_4_9_16_and_the_last_layout_with_its_devices_are_saved_on_leaving_Live_and_restored_at_login()
         {
-            FormMain main = LogIn();
+            FormMain main = StartupTests.LogInWithCameras();
             Playing(main, 0, 1);
             Assert.Equal(FormMain.LAYOUT.LAYOUT_4, Ui.Get<FormMain.LAYOUT>(main, "m_Layout"));
 
@@ -118,7 +92,7 @@ namespace RALVIBEX.Tests
 
             Exit();
             Ui.CloseAll();
-            main = LogIn();
+            main = StartupTests.LogInWithCameras();
             Playing(main, 0, 1);
             Assert.Equal(FormMain.LAYOUT.LAYOUT_9, Ui.Get<FormMain.LAYOUT>(main, "m_Layout"));
             Assert.Equal(9, Ui.Get<int>(Grid(main), "ChannelCount"));
@@ -128,7 +102,7 @@ namespace RALVIBEX.Tests
         [Fact]
         public void A_device_connects_to_a_view_by_double_click_and_by_drag_and_drop_from_the_tree_and_is_removed_from_the_menu()
         {
-            FormMain main = LogIn();
+            FormMain main = StartupTests.LogInWithCameras();
             Playing(main, 0, 1);
             RALVIBEX_TreeViewNode cam1 = Node(main, 0);
             Label label = Ui.Get<Label>(cam1, "Label_NodeName");
@@ -155,7 +129,7 @@ namespace RALVIBEX.Tests
         [Fact]
         public void A_device_that_does_not_answer_shows_the_connect_failed_panel()
         {
-            FormMain main = LogIn();
+            FormMain main = StartupTests.LogInWithCameras();
             Playing(main, 0, 1);
             Ui.Click(main, "btn_Tab_PlayBack_MouseClick", "btn_Tab_PlayBack");
             // The second camera's HTTP port now has nothing listening on it.
@@ -176,7 +150,7 @@ namespace RALVIBEX.Tests
         [Fact]
         public void Stream_2_and_back_stretch_full_screen_and_back_volume_and_mute()
         {
-            FormMain main = LogIn();
+            FormMain main = StartupTests.LogInWithCameras();
             Playing(main, 0, 1);
             VideoControl.VideoControl cam2 = Views(main)[1];
             Assert.Equal(1280, Ui.Get<int>(cam2, "Image_Width"));
@@ -221,7 +195,7 @@ namespace RALVIBEX.Tests
             File.WriteAllText(Path.Combine(opener, "xdg-open"), "#!/bin/sh\necho \"$@\" > \"" + Path.Combine(opener, "opened") + "\"\n");
             System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(opener, "xdg-open")).WaitForExit();
             string path = Environment.GetEnvironmentVariable("PATH");
-            FormMain main = LogIn();
+            FormMain main = StartupTests.LogInWithCameras();
             Playing(main, 0, 1);
 
             Ui.Click(main, "panel_Btn_Snapshot_MouseClick");
@@ -244,7 +218,7 @@ namespace RALVIBEX.Tests
         [Fact]
         public void Audio_out_from_the_menu_and_DO1_DO2_from_the_toolbar_and_the_menu_keep_one_state()
         {
-            FormMain main = LogIn();
+            FormMain main = StartupTests.LogInWithCameras();
             Playing(main, 0, 1);
 
             Menu(main, 0, "audioOutToolStripMenuItem");
@@ -269,7 +243,7 @@ namespace RALVIBEX.Tests
         [Fact]
         public void After_a_tree_click_on_a_device_that_no_view_shows_the_outputs_and_the_zoom_key_do_nothing()
         {
-            FormMain main = LogIn();
+            FormMain main = StartupTests.LogInWithCameras();
             Playing(main, 0, 1);
             Menu(main, 0, "removeToolStripMenuItem");
             Menu(main, 1, "snapshotToolStripMenuItem");
@@ -288,7 +262,7 @@ namespace RALVIBEX.Tests
         [Fact]
         public void Optical_PTZ_steers_toward_the_pointer_and_the_menu_switches_to_digital_PTZ_where_PgUp_zooms_in()
         {
-            FormMain main = LogIn();
+            FormMain main = StartupTests.LogInWithCameras();
             Playing(main, 0, 1);
             VideoControl.VideoControl cam1 = Views(main)[0];
             Ui.Call(cam1, "VideoControl_MouseUp", cam1, Left());
@@ -312,7 +286,7 @@ namespace RALVIBEX.Tests
         [Fact]
         public void The_display_over_a_view_shows_its_id_name_and_time_and_takes_the_DI_motion_and_PIR_that_the_device_reports()
         {
-            FormMain main = LogIn();
+            FormMain main = StartupTests.LogInWithCameras();
             Playing(main, 0, 1);
             VideoControl.VideoControl cam1 = Views(main)[0];
             DateTime shown = DateTime.MinValue;

@@ -24,11 +24,7 @@ namespace RALVIBEX.Tests
         public PlaybackTests()
         {
             ProgramFolder.FirstRun();
-            Directory.CreateDirectory(m_Export);
-            SystemConfig config = new SystemConfig();
-            config.CreateXML();
-            config.SetSystemConfigSetting(new SystemConfig.SystemInfo { EnableDeviceID = "1", EnableDeviceName = "1", EnableDateTime = "1", OSDPosition = "Top-Left", EventOSDPosition = "Top-Right", ExportFilePath = m_Export });
-            config.SaveXML(ProgramFolder.DataFile("SystemConfig.xml"));
+            ProgramFolder.ExportTo(m_Export);
         }
 
         public void Dispose()
@@ -42,20 +38,7 @@ namespace RALVIBEX.Tests
         /// <summary>Logs in, adds both cameras in the device search, opens Playback and searches both.</summary>
         List<SearchResultItem> Search()
         {
-            Ui.Answer<DeviceSearchForm>(f =>
-            {
-                var cards = Ui.Get<System.Collections.IList>(f, "m_CardList");
-                Ui.PumpUntil(() => cards.Count == 2 && cards.Cast<DeviceCard>().All(c => c.ConnectSuccess), 30000);
-                Ui.Click(f, "Panel_BtnSelectAll_MouseClick");
-                Ui.Click(f, "ralviBex_ButtonApply_MouseClick");
-            });
-            m_Main = new FormMain();
-            m_Main.Show();
-            FormLogin login = null;
-            Assert.True(Ui.PumpUntil(() => (login = Ui.OpenForm<FormLogin>()) != null && login.Visible));
-            Ui.Get<RALVIBEX_TextBox>(login, "txt_UserName").Text = "Admin";
-            Ui.Get<RALVIBEX_TextBox>(login, "txt_Password").Text = "123456";
-            Ui.Call(login, "DoLogin");
+            m_Main = StartupTests.LogInWithCameras();
             Ui.Click(m_Main, "btn_Tab_PlayBack_MouseClick");
             m_Video = Ui.Get<Playback_VideoControl>(m_Main, "playback_videocontrol");
 

@@ -52,6 +52,19 @@ namespace RALVIBEX.Tests
             Properties.Settings.Default["Search_Address"] = "127.0.0.1";
         }
 
+        /// <summary>
+        /// Makes an export folder and writes SystemConfig.xml with it, the on-screen display on (id,
+        /// name, time at the top left, events at the top right).
+        /// </summary>
+        public static void ExportTo(string folder)
+        {
+            Directory.CreateDirectory(folder);
+            Class.SystemConfig config = new Class.SystemConfig();
+            config.CreateXML();
+            config.SetSystemConfigSetting(new Class.SystemConfig.SystemInfo { EnableDeviceID = "1", EnableDeviceName = "1", EnableDateTime = "1", OSDPosition = "Top-Left", EventOSDPosition = "Top-Right", ExportFilePath = folder });
+            config.SaveXML(DataFile("SystemConfig.xml"));
+        }
+
         public static string DataFile(string name)
         {
             return System.IO.Path.Combine(Path, "DataSource", name);

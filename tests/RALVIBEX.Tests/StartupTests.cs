@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using RALVIBEX.UI_Control;
+using RALVIBEX.View_Control;
 using Xunit;
 
 namespace RALVIBEX.Tests
@@ -22,6 +24,22 @@ namespace RALVIBEX.Tests
             Ui.Call(login, "DoLogin");
             Ui.Pump(500);
             return main;
+        }
+
+        /// <summary>The admin's first login, adding the two stand-in cameras from the search it opens.</summary>
+        internal static FormMain LogInWithCameras()
+        {
+            Ui.Answer<DeviceSearchForm>(f =>
+            {
+                if (Ui.PumpUntil(() => Ui.Get<List<DeviceCard>>(f, "m_CardList").Count(c => c.ConnectSuccess) == 2, 30000))
+                {
+                    Ui.Click(f, "Panel_BtnSelectAll_MouseClick");
+                    Ui.Click(f, "ralviBex_ButtonApply_MouseClick");
+                }
+                else
+                    Ui.Click(f, "ralvibex_Btn_Close_MouseClick");
+            });
+            return LogIn("Admin", "123456");
         }
 
         [Fact]

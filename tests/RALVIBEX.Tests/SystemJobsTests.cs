@@ -16,22 +16,6 @@ namespace RALVIBEX.Tests
         public SystemJobsTests() { ProgramFolder.FirstRun(); }
         public void Dispose() { Ui.CloseAll(); }
 
-        /// <summary>The admin's first login, adding the two stand-in cameras from the search it opens.</summary>
-        static FormMain LogInWithCameras()
-        {
-            Ui.Answer<DeviceSearchForm>(f =>
-            {
-                if (Ui.PumpUntil(() => Ui.Get<List<DeviceCard>>(f, "m_CardList").Count(c => c.ConnectSuccess) == 2, 30000))
-                {
-                    Ui.Click(f, "Panel_BtnSelectAll_MouseClick");
-                    Ui.Click(f, "ralviBex_ButtonApply_MouseClick");
-                }
-                else
-                    Ui.Click(f, "ralvibex_Btn_Close_MouseClick");
-            });
-            return StartupTests.LogIn("Admin", "123456");
-        }
-
         static VideoControl.VideoControl View(FormMain main, int index)
         {
             return Ui.Get<List<VideoControl.VideoControl>>(Ui.Get<VideoControler>(main, "VideoControler_Live"), "VC")[index];
@@ -52,7 +36,7 @@ namespace RALVIBEX.Tests
             if (Directory.Exists(folder))
                 Directory.Delete(folder, true);
             Directory.CreateDirectory(folder);
-            FormMain main = LogInWithCameras();
+            FormMain main = StartupTests.LogInWithCameras();
             SystemPage page = OpenSystemPage(main);
 
             Ui.Get<RALVIBEX_CheckBox>(page, "ralvibex_CheckBox_DateTime").Checked = false;
@@ -138,7 +122,7 @@ namespace RALVIBEX.Tests
         [Fact]
         public void Exit_saves_the_live_layout_and_the_next_login_restores_it()
         {
-            FormMain main = LogInWithCameras();
+            FormMain main = StartupTests.LogInWithCameras();
             Ui.Click(main, "panel_Btn_Layout9_MouseClick");
 
             Ui.Disconnect(main);
