@@ -9,6 +9,7 @@
  * Records of msg_type 1, 4 (video) and 5 (audio) carry the times; they are read the way
  * Playback_VideoControl.GetTime reads them. Frames are plain grey; nothing is drawn or decoded.
  * Live (ContactType 5): connecting succeeds when something answers at UniCastIP:HTTPPort. */
+#define _GNU_SOURCE /* RTLD_DEFAULT */
 #include <arpa/inet.h>
 #include <dlfcn.h>
 #include <errno.h>
@@ -53,6 +54,9 @@ typedef struct {
 
 /* After-render gets a libgdiplus graphics on the render window (managed Graphics.FromHdc accepts it),
  * drawn from one X connection that stays open; without X or libgdiplus it is not fired.
+ * One overlay is drawn at a time, and gmu is not held while the program draws it: a handle that finds
+ * another one's overlay being drawn skips its own for this frame rather than waiting for it (at exit
+ * Mono ends a thread inside the program's callback, and one waiting for it would never end).
  * X errors on that connection (a window destroyed while its handle still renders) are taken here
  * and not handed to the program's handler; a window found gone is not drawn again. */
 static pthread_mutex_t gmu = PTHREAD_MUTEX_INITIALIZER;
@@ -62,6 +66,10 @@ static int (*mkg)(unsigned long, void *, void **), (*clr)(void *, uint32_t), (*d
 static int (*xattr)(void *, unsigned long, void *);
 typedef int (*xhandler)(void *, void *);
 static xhandler xprev;
+/* Mono's own flag, set once the program has ended and the runtime waits for the threads that have
+ * called into it: the handles' threads end then. */
+static int (*shutting_down)(void);
+static int ending(void) { return shutting_down && shutting_down(); }
 
 static int on_xerror(void *d, void *e)
 {
@@ -72,10 +80,12 @@ static int on_xerror(void *d, void *e)
 
 static void no_overlay(uint32_t up, void *g) { (void)up; (void)g; }
 
-static void after_render(kh_t *h, unsigned long win, cb_hdc fn, uint32_t up)
+/* 0 when skipped (another overlay is being drawn) */
+static int after_render(kh_t *h, unsigned long win, cb_hdc fn, uint32_t up)
 {
-    static int tried;
+    static int tried, busy;
     pthread_mutex_lock(&gmu);
+    if (busy) { pthread_mutex_unlock(&gmu); return 0; }
     if (!tried++) {
         void *x = dlopen("libX11.so.6", RTLD_NOW), *gp = dlopen("libgdiplus.so.0", RTLD_NOW);
         void *(*xopen)(const char *) = x ? dlsym(x, "XOpenDisplay") : NULL;
@@ -95,12 +105,17 @@ static void after_render(kh_t *h, unsigned long win, cb_hdc fn, uint32_t up)
         xsync(dpy, 0); /* errors of earlier requests (another window's) are not this window's */
         xerr = 0;
         clr(h->g, 0xff808080);
+        busy = 1;
+        pthread_mutex_unlock(&gmu);
         fn(up, h->g);
+        pthread_mutex_lock(&gmu);
+        busy = 0;
         xsync(dpy, 0);
         char attr[256]; /* XWindowAttributes */
         if (xerr && !xattr(dpy, win, attr)) h->deadwin = win;
     }
     pthread_mutex_unlock(&gmu);
+    return 1;
 }
 
 /* TimeZone index -> minutes, as Playback_VideoControl.CreateTimeZone; 99 = not a zone */
@@ -215,7 +230,7 @@ static void *worker(void *p)
     for (;;) {
         usleep(40000);
         pthread_mutex_lock(&h->mu);
-        if (h->quit) break;
+        if (h->quit || ending()) break;
         int show = 0, fin = 0;
         if (!h->live && h->nfr) {
             double c = cur(h);
@@ -254,7 +269,7 @@ static void *worker(void *p)
         if (done) done(dup);
     }
     pthread_mutex_unlock(&h->mu);
-    if (h->g) after_render(h, 0, NULL, 0);
+    while (h->g && !after_render(h, 0, NULL, 0) && !ending()) usleep(10000);
     release(h);
     return NULL;
 }
@@ -269,6 +284,7 @@ void *KOpenInterface(void)
     pthread_mutex_init(&h->mu, NULL);
     h->refs = 1;
     h->rate = 1;
+    shutting_down = dlsym(RTLD_DEFAULT, "mono_runtime_is_shutting_down");
     return h;
 }
 
