@@ -354,15 +354,15 @@ void KSetCurrentTime(void *hh, uint32_t t)
     pthread_mutex_unlock(&h->mu);
 }
 
-/* pause and move one video frame on or back (the worker delivers it) */
+/* pause and move to the video frame after (or before) the current position (the worker delivers it) */
 static void step(kh_t *h, int d)
 {
     pthread_mutex_lock(&h->mu);
     rebase(h);
     h->playing = 0;
-    int i = d > 0 ? h->next : h->next - 2;
-    while (i >= 0 && i < h->nfr && h->fr[i].b2[4] == 5) i += d;
-    if (i >= 0 && i < h->nfr) { h->cur0 = h->fr[i].t; h->next = d > 0 ? h->next : i; }
+    int i = d > 0 ? 0 : h->nfr - 1;
+    while (i >= 0 && i < h->nfr && (h->fr[i].b2[4] == 5 || (d > 0 ? h->fr[i].t <= h->cur0 : h->fr[i].t >= h->cur0))) i += d;
+    if (i >= 0 && i < h->nfr) { h->cur0 = h->fr[i].t; h->next = i; }
     pthread_mutex_unlock(&h->mu);
 }
 void KStepNextFrame(void *hh) { H; step(h, 1); }
