@@ -1849,15 +1849,14 @@ namespace RALVIBEX.View_Control
 
             if (!m_Snapshot)
             {
-                Bitmap image = new Bitmap((int)dwWidth, (int)dwHeight, (int)dwWidth * 3, System.Drawing.Imaging.PixelFormat.Format24bppRgb, buf);
-                Snapshot_image = (Bitmap)image.Clone();
+                Snapshot_image = FrameBitmap(buf, dwWidth, dwHeight);
             }
             else
             {
                 try
                 {
                     string[] _namearr = m_DeviceName.Split(null);           //先從空白隔開
-                    Bitmap image = new Bitmap((int)dwWidth, (int)dwHeight, (int)dwWidth * 3, System.Drawing.Imaging.PixelFormat.Format24bppRgb, buf);
+                    Bitmap image = FrameBitmap(buf, dwWidth, dwHeight);
                     string _imageName = string.Format("{0}_{1}_{2}", _namearr[0], DateTime.Now.ToString("yyyyMMddHHmmss"), DateTime.Now.ToString("fff"));
                     m_SnapshotPath += System.IO.Path.DirectorySeparatorChar + _imageName + ".jpg";
                     image.Save(m_SnapshotPath);
@@ -1871,6 +1870,24 @@ namespace RALVIBEX.View_Control
                 }
                 m_Snapshot = false;
             }
+        }
+        /// <summary>
+        /// The 24-bit frame copied into a bitmap of its own. Under Mono, libgdiplus reads a 24-bit
+        /// bitmap made over a caller's buffer four bytes a pixel: its colours come out wrong and a save
+        /// reads past the buffer's end (a native crash when that end is the end of mapped memory).
+        /// </summary>
+        private static Bitmap FrameBitmap(IntPtr buf, uint width, uint height)
+        {
+            Bitmap image = new Bitmap((int)width, (int)height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            System.Drawing.Imaging.BitmapData data = image.LockBits(new Rectangle(0, 0, (int)width, (int)height), System.Drawing.Imaging.ImageLockMode.WriteOnly, image.PixelFormat);
+            byte[] row = new byte[width * 3];
+            for (int y = 0; y < height; y++)
+            {
+                Marshal.Copy(buf + y * row.Length, row, 0, row.Length);
+                Marshal.Copy(row, 0, data.Scan0 + y * data.Stride, row.Length);
+            }
+            image.UnlockBits(data);
+            return image;
         }
         /// <summary>建立播放檔案緒</summary>
         private void CreatePlayFileThread()
