@@ -53,16 +53,33 @@ namespace RALVIBEX.Tests
             return Ui.Get<List<SearchResultItem>>(results, "EventItems");
         }
 
-        /// <summary>Double-clicks a result, as the user starts playing it, and waits until it plays.</summary>
+        /// <summary>
+        /// Double-clicks a result, as the user starts playing it, and waits until it plays: until the player
+        /// reports a time after the recording has downloaded, when it has reopened the file and plays on.
+        /// </summary>
         void Play(SearchResultItem item)
         {
+            bool downloaded = false, playing = false;
+            Playback_VideoControl.FileDownloadCompleteEventHandler complete = (start, end) => downloaded = true;
+            Playback_VideoControl.FileCurrentTimeEventHandler time = current => playing = downloaded;
+            m_Video.m_FileDownloadCompleteEvent += complete;
+            m_Video.m_FileCurrentTimeEvent += time;
             Ui.Call(item, "SearchResultItem_MouseDoubleClick", item, new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0));
-            Assert.True(Ui.PumpUntil(() => Now() > Ui.Get<DateTime>(m_Main, "Playback_StartTime") && Now() <= Ui.Get<DateTime>(m_Main, "Playback_EndTime")));
+            Assert.True(Ui.PumpUntil(() => playing));
+            m_Video.m_FileDownloadCompleteEvent -= complete;
+            m_Video.m_FileCurrentTimeEvent -= time;
+            Assert.True(Now() > Ui.Get<DateTime>(m_Main, "Playback_StartTime") && Now() <= Ui.Get<DateTime>(m_Main, "Playback_EndTime"));
         }
 
         DateTime Now()
         {
             return Ui.Get<DateTime>(m_Main, "Playback_CurrentTime");
+        }
+
+        /// <summary>The current time of the recording in the player itself.</summary>
+        DateTime PlayerTime()
+        {
+            return (DateTime)Ui.Call(m_Video, "GetCurrentTime");
         }
 
         /// <summary>Where the player keeps a result's recording while it plays.</summary>
@@ -101,15 +118,15 @@ namespace RALVIBEX.Tests
             DateTime start = Ui.Get<DateTime>(m_Main, "Playback_StartTime"), end = Ui.Get<DateTime>(m_Main, "Playback_EndTime");
             Assert.True(File.Exists(Downloaded(item)));
 
+            // Paused, the player's own time stays (the form keeps the last time reported before the pause).
             Ui.Click(m_Main, "Playback_btn_Pause_MouseClick");
-            DateTime paused = Now();
+            DateTime paused = PlayerTime();
             Ui.Pump(1500);
-            Assert.Equal(paused, Now());
+            Assert.Equal(paused, PlayerTime());
 
-            // At speed 0 Play steps one frame; the recording has two frames a second.
+            // At speed 0 Play steps one frame, and the time is reported again; the recording has two frames a second.
             Ui.Call(m_Main, "ChangeSpeed", 0f);
             Ui.Click(m_Main, "Playback_btn_Play_MouseClick");
-            Ui.Pump(500);
             Ui.Click(m_Main, "Playback_btn_Play_MouseClick");
             Assert.True(Ui.PumpUntil(() => Now() == paused.AddSeconds(1)));
             Ui.Pump(1000);
@@ -124,7 +141,7 @@ namespace RALVIBEX.Tests
 
             Ui.Call(m_Main, "playback_Bar1_evt_DoSetingTime", end.AddSeconds(-2));
             Assert.True(Ui.PumpUntil(() => Ui.Get<bool>(m_Video, "IsPlayEnd"), 20000));
-            Assert.True(Ui.PumpUntil(() => Now() == end));
+            Assert.Equal(end, PlayerTime());
             Assert.True(Ui.PumpUntil(() => Ui.Get<NvrCheckBox>(m_Main, "Playback_btn_Pause").Checked));
         }
 
