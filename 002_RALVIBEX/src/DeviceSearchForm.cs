@@ -507,7 +507,10 @@ namespace RALVIBEX
 
             ralvibex_Button_Apply.Enabled = false;
             ralvibex_Button_Apply.EnableChangeForImage();
-            StartSearchDevice();
+            // Under Mono, Load runs while the window is being made, before InvokeRequired knows its
+            // thread (false on every thread until then): a reply in that time made its card on the
+            // receive thread, and that card's Invoke never returned. The search starts once it is made.
+            BeginInvoke(new MethodInvoker(StartSearchDevice));
 
             m_StopCardSnapshot = false;
             ThreadStart m_Start = new ThreadStart(CardSnapshot);
