@@ -788,10 +788,10 @@ namespace RalnoLio {
       /// nResultLength describes pResult.
       /// </summary>
       public uint dwCommandType;
-      [MarshalAs(UnmanagedType.LPStr)]
+      [MarshalAs(UnmanagedType.SysInt)]
       public IntPtr pCommand;
       public int nCommandLength;
-      [MarshalAs(UnmanagedType.LPStr)]
+      [MarshalAs(UnmanagedType.SysInt)]
       public IntPtr pResult;
       public int nResultLength;
     };
@@ -908,7 +908,7 @@ namespace RalnoLio {
     //define in MediaEngineCallback.h
     //typedef void (WINAPI *FirstB2Callback)(unsigned long userParam, const B2* unalignedB2, B2MessageType b2MsgType, unsigned int length);
     [UnmanagedFunctionPointer(CallingConvention.StdCall)]
-    public delegate void FirstB2Callback(UInt32 userParam, IntPtr buf, uint len);
+    public delegate void FirstB2Callback(UInt32 userParam, IntPtr buf, B2MessageType b2MsgType, uint len);
 
     /// <summary>
     /// buf carries len bytes. Copy them out with Marshal.Copy if they are needed after the callback
