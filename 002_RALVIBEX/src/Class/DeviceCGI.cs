@@ -76,10 +76,11 @@ namespace RALVIBEX.Class
 
         private void DownloadFile()
         {
-            FileStream fs = new FileStream(m_FilePath, FileMode.Create);
+            FileStream fs = null;
            
             try
             {
+                fs = new FileStream(m_FilePath, FileMode.Create);
                 HttpWebRequest WebRequest = (HttpWebRequest)HttpWebRequest.Create(m_SystemCGI + "&DISK_GET_FILE=" + m_DownloadFileName);
                
                 HttpWebResponse WebResonse = (HttpWebResponse)WebRequest.GetResponse();
@@ -103,13 +104,16 @@ namespace RALVIBEX.Class
                 WebResonse.Close();
                 if (m_DownloadCompleteEvent != null)
                 {
-                    m_DownloadCompleteEvent(true, m_DownloadFileName);
+                    m_DownloadCompleteEvent(count <= 0, m_DownloadFileName);
                 }
                 m_StopDownload = true;
             }
             catch 
             {     
-                fs.Close();
+                if (fs != null)
+                {
+                    fs.Close();
+                }
                 if (m_DownloadFailEvent != null)
                 {
                     m_DownloadFailEvent();
