@@ -1037,7 +1037,7 @@ namespace RALVIBEX.Class
                     refNode[i].InnerText = commandName;
                 }
             }
-            return false;
+            return true;
         }
 
         /// <summary>
@@ -1491,7 +1491,7 @@ namespace RALVIBEX.Class
                     XmlNode oldParam = m_BrandXML.SelectSingleNode("CameraCapsGroup/CameraCaps[@id='" + TEMP_MODELNAME + "']/ParamGroup/Param[@id='" + param.Attributes["id"].Value + "']");
                     if (oldParam != null)//如果參數存在則直接更新
                     {
-                        m_BrandXML.SelectSingleNode("CameraCapsGroup/CameraCaps[@id='" + TEMP_MODELNAME + "']/ParamGroup").ReplaceChild(param, oldParam);
+                        m_BrandXML.SelectSingleNode("CameraCapsGroup/CameraCaps[@id='" + TEMP_MODELNAME + "']/ParamGroup").ReplaceChild(newParam, oldParam);
                     }
                     else
                     {
@@ -1504,12 +1504,12 @@ namespace RALVIBEX.Class
                     XmlNode oldParam = m_BrandXML.SelectSingleNode("CameraCapsGroup/CameraCaps[@id='" + TEMP_PTZNAME + "']/ParamGroup/Param[@id='" + param.Attributes["id"].Value + "']");
                     if (oldParam != null)//如果參數存在則直接更新
                     {
-                        m_BrandXML.SelectSingleNode("CameraCapsGroup/CameraCaps[@id='" + TEMP_PTZNAME + "']/ParamGroup").ReplaceChild(param, oldParam);
+                        m_BrandXML.SelectSingleNode("CameraCapsGroup/CameraCaps[@id='" + TEMP_PTZNAME + "']/ParamGroup").ReplaceChild(param.CloneNode(true), oldParam);
                     }
                     else
                     {                        
                         this.CreatTempModel(true, deviceName);
-                        m_BrandXML.SelectSingleNode("CameraCapsGroup/CameraCaps[@id='" + TEMP_PTZNAME + "']/ParamGroup").AppendChild(param);
+                        m_BrandXML.SelectSingleNode("CameraCapsGroup/CameraCaps[@id='" + TEMP_PTZNAME + "']/ParamGroup").AppendChild(param.CloneNode(true));
                     }                    
                 }
                 
@@ -1614,7 +1614,7 @@ namespace RALVIBEX.Class
                 string str3 = string.Empty;                
                 for (int i = 0; i < subParamGroupList[j].Param.Count; i++)
                 {
-                    str2 = str2 + " " + subParamGroupList[j].Param.Keys.ElementAt(i).ToString() + "=" + "\"" + subParamGroupList[j].Param.Values.ElementAt(i).ToString() + "\"";
+                    str2 = str2 + " " + subParamGroupList[j].Param.Keys.ElementAt(i).ToString() + "=" + "\"" + subParamGroupList[j].Param.Values.ElementAt(i).ToString().Replace("&", "&amp;") + "\"";
                 }
                 
                 str3 = "<Param " + str2 + "/>";
