@@ -103,7 +103,7 @@ namespace RALVIBEX.Class
             string layoutString = GetLayoutString(layoutInfo.m_Layout);
             string deviceString = GetDeviceString(layoutInfo.m_ViewLocationList);
 
-            string xml = "<UserData id='" + layoutInfo.m_UserName + "'>";
+            string xml = "<UserData id='" + System.Security.SecurityElement.Escape(layoutInfo.m_UserName) + "'>";
             // The closing </View> depends on GetLayoutString opening a View element. A layout
             // outside the four enum values gives an empty string, and LoadXml then throws on the
             // unmatched tag.
@@ -118,7 +118,7 @@ namespace RALVIBEX.Class
 
         private void Creat(FormMain.LAYOUT layout, string UserName)
         {
-            string xml = "<UserData id='"+ UserName +"'>";
+            string xml = "<UserData id='"+ System.Security.SecurityElement.Escape(UserName) +"'>";
             string layoutString = GetLayoutString(layout);
             xml = "<?xml version='1.0'?>" +
                  xml + "<LasterView LasterStretchVideo='0'>" + layoutString + "<Devices></Devices></View></LasterView></UserData>";
