@@ -670,7 +670,7 @@ namespace RALVIBEX
                         deviceInfo.Unit_Type = p.InfoDefault;
                         break;
                     case "Motions":
-                        deviceInfo.Unit_Type = p.InfoDefault;
+                        deviceInfo.Motions = p.InfoDefault;
                         break;
                     case "MotionEditMode":
                         deviceInfo.MotionEditMode = p.InfoText;
@@ -1837,6 +1837,7 @@ namespace RALVIBEX
                 {
                     break;
                 }
+                deadNumber = 0;
             }
 
             // Keeps raising the stop flag until CardSnapshot signals it has left its loop.
@@ -2043,10 +2044,11 @@ namespace RALVIBEX
                     }
                 }
 
-                if (deadNumber > m_CardList.Count || m_CardList.Count == 0)
+                if (deadNumber >= m_CardList.Count || m_CardList.Count == 0)
                 {
                     break;
                 }
+                deadNumber = 0;
             }
 
             while (!m_CardSnapshotThreadDead)
