@@ -174,7 +174,10 @@ namespace RALVIBEX
                 //語系
                 int index = name.IndexOf(Settings.Default.Language_Info.Trim());
                 cmb_Language.Text = Settings.Default.Language_Info;
-                Language_id = id[index];
+                if (index >= 0 && index < id.Count)
+                {
+                    Language_id = id[index];
+                }
             }
             #endregion
 
@@ -355,7 +358,7 @@ namespace RALVIBEX
                 Settings.Default.Remember_Login_Info = chk_Rember.Checked;
                 //記錄帳號和密碼
                 Settings.Default.Account = txt_UserName.Text;
-                Settings.Default.PasswordPX = txt_Password.Text;
+                Settings.Default.PasswordPX = string.Empty;
 
                 //如果記住訊息設定記錄語系
                 if (chk_Rember.Checked)
