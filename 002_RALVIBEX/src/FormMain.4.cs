@@ -634,15 +634,16 @@ namespace RALVIBEX
         {
             try
             {
-                // Listing the folder checks read access. Creating, writing and deleting Test.txt
-                // checks write access. Any exception is reported as permission denied.
+                // Listing the folder checks read access. Creating, writing and deleting a uniquely
+                // named temporary file checks write access. Any exception is reported as permission denied.
                 Directory.GetFiles(ExportFile);
-                FileInfo fi = new FileInfo(ExportFile + @"\Test.txt");
+                string TestFile = ExportFile + @"\" + Guid.NewGuid().ToString("N") + ".txt";
+                FileInfo fi = new FileInfo(TestFile);
                 StreamWriter sw = fi.CreateText();
                 sw.Write("Test");
                 sw.Flush();
                 sw.Close();
-                File.Delete(ExportFile + @"\Test.txt");
+                File.Delete(TestFile);
                 return true;
             }
             catch

@@ -193,6 +193,8 @@ namespace RALVIBEX.Tests
             Ui.Call(m_Main, "Canlendar_evt_ReturnDateTime_StartTime", from);
             Ui.Click(m_Main, "Cmb_ExportFileEndTimeDate_MouseClick");
             Ui.Call(m_Main, "Canlendar_evt_ReturnDateTime_EndTime", to);
+            // The folder check before the export leaves a user's file alone, whatever its name.
+            File.WriteAllText(Path.Combine(m_Export, "Test.txt"), "mine");
             Ui.Click(m_Main, "btn_Ok_MouseClick");
 
             Assert.True(Ui.PumpUntil(() => Ui.Get<object>(m_Main, "m_ProcessWaiting") == null, 30000));
@@ -200,6 +202,7 @@ namespace RALVIBEX.Tests
             // Named after the played device's index and the range's start; the one recording in the range, from that device.
             string file = Assert.Single(Exported("*.raw"));
             Assert.Matches(@"[/\\][12]_\d{14}\.raw$", file);
+            Assert.Equal("mine", File.ReadAllText(Path.Combine(m_Export, "Test.txt")));
             // Frames (00 00 01 B2, len, MEDIA_DEVICE_STATUS: UTC seconds, zone index, zone minutes at +42): the recording's
             // from its start, then the time stamps the program adds to the range's end; none outside the range.
             byte[] data = File.ReadAllBytes(file);
