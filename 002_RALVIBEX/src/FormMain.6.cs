@@ -18,12 +18,11 @@ namespace RALVIBEX
       if (Path == "")
         return;
 
-      lal_Snapshot_Live.Image = Properties.Resources.snapshot__document;
-
       // The snapshot event can arrive off the UI thread, so the path and label update are
       // marshalled with Invoke. This blocks the caller until the UI thread has run them.
       this.Invoke(new MethodInvoker(() =>
       {
+        lal_Snapshot_Live.Image = Properties.Resources.snapshot__document;
         Snapshot_TotalPath_Live = Path;
 
         Process_Snapshot_FilePath_String(lal_Snapshot_Live, Path, panel_Btn_Layout1.Location.X - 3);
