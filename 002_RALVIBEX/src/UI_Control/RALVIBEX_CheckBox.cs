@@ -237,8 +237,7 @@ namespace RALVIBEX.UI_Control
 
         private void ClickChange()
         {
-            // Only enabled states are repainted here. When disabled the picture stays as it was,
-            // but listeners are still notified.
+            // Enabled and disabled states are both repainted here, and listeners are notified.
             if (m_Enable && m_Check)
             {
                 this.PicBox_Check.BackgroundImage = RALVIBEX.Properties.Resources.Checked;
@@ -247,6 +246,14 @@ namespace RALVIBEX.UI_Control
             {
                 this.PicBox_Check.BackgroundImage = RALVIBEX.Properties.Resources.enable;
                 this.Label_Text.ForeColor = this.ForeColor;
+            }
+            else if (m_Check)
+            {
+                this.PicBox_Check.BackgroundImage = RALVIBEX.Properties.Resources.CheckBox_disable_Checked;
+            }
+            else
+            {
+                this.PicBox_Check.BackgroundImage = RALVIBEX.Properties.Resources.CheckBox_disable;
             }
             OnCheckChanged(EventArgs.Empty);
         }
