@@ -94,11 +94,15 @@ namespace RALVIBEX.UI_Control
         Boolean DrawItem_DoRefresh;
         private void ComboBox_Hide_DrawItem(object sender, DrawItemEventArgs e)
         {
+            if (e.Index < 0)
+                return;
             System.Drawing.Font nbaFont = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Regular);
             Brush nbabrush = new SolidBrush(Color.Silver);
             // Highlight bitmap is twice the list width and drawn from x 0, so it covers the whole
             // row.
-            Bitmap bg = new Bitmap(global::RALVIBEX.Properties.Resources.device_tree_hover,new Size(this.ComboBox_Hide.Width * 2, e.Bounds.Height));
+            Image hover = global::RALVIBEX.Properties.Resources.device_tree_hover;
+            Bitmap bg = new Bitmap(hover,new Size(this.ComboBox_Hide.Width * 2, e.Bounds.Height));
+            hover.Dispose();
             //////畫可見範圍內的Item
             e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(22, 22, 22)), e.Bounds);
             e.Graphics.DrawString(this.ComboBox_Hide.Items[e.Index].ToString(), nbaFont, nbabrush, e.Bounds);            
@@ -124,6 +128,7 @@ namespace RALVIBEX.UI_Control
            // With the selection at 10, drawing row 3 gives |3 - 10| = 7 > 6, so the erase is
            // skipped.
            DrawItem_DoRefresh = Math.Abs(e.Index - this.ComboBox_Hide.SelectedIndex) > 6 ? false : true;
+           bg.Dispose();
         }
 
         private void ComboBox_Hide_DropDown(object sender, EventArgs e)
