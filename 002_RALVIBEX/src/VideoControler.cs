@@ -431,6 +431,8 @@ namespace RALVIBEX
                         {
                             evt_AllChannelRemove(false);
                         }
+
+                        return;
                     }
 
                     break;
