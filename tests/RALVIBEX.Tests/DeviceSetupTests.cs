@@ -83,6 +83,12 @@ namespace RALVIBEX.Tests
             Assert.Equal(ProgramFolder.HttpPort.ToString(), Ui.Get<RALVIBEX_TextBox>(basic, "ralvibex_TextBox_Port").Text);
             Assert.Equal("admin", Ui.Get<RALVIBEX_TextBox>(basic, "ralvibex_TextBox_UserName").Text);
 
+            // A pasted port that is not a number gets past the key filter; the box flags it.
+            RALVIBEX_TextBox port = Ui.Get<RALVIBEX_TextBox>(basic, "ralvibex_TextBox_Port");
+            port.Text = "80a";
+            Assert.True(port.ErrorInput);
+            port.Text = ProgramFolder.HttpPort.ToString();
+
             name.Text = "Lobby";
             Ui.Click(m_Page, "ralvibex_Btn_Apply_MouseClick");
             Assert.True(Ui.PumpUntil(() => !Waiting));

@@ -180,7 +180,7 @@ null, control, new object[] { true });
 
                 this.ralvibex_TextBox_UserName.Location = new Point(ralvibex_ComboBox_ChannelNumber.Location.X, ralvibex_ComboBox_ChannelNumber.Location.Y+(17+17));
                 this.ralvibex_TextBox_Password.Location = new Point(ralvibex_TextBox_UserName.Location.X, ralvibex_TextBox_UserName.Location.Y+(17+17));
-                this.ralvibex_TextBox_URl.Location = new Point(ralvibex_TextBox_URl.Location.X, ralvibex_TextBox_URl.Location.Y + (17+17));
+                this.ralvibex_TextBox_URl.Location = new Point(ralvibex_TextBox_URl.Location.X, ralvibex_TextBox_Password.Location.Y + (17+17));
             
 
             }
@@ -198,7 +198,7 @@ null, control, new object[] { true });
 
                 this.ralvibex_TextBox_UserName.Location = new Point(ralvibex_ComboBox_Model.Location.X, ralvibex_ComboBox_Model.Location.Y+(17+17));
                 this.ralvibex_TextBox_Password.Location = new Point(ralvibex_TextBox_UserName.Location.X, ralvibex_TextBox_UserName.Location.Y+(17+17));
-                this.ralvibex_TextBox_URl.Location = new Point(ralvibex_TextBox_URl.Location.X, ralvibex_TextBox_URl.Location.Y + (17+17));
+                this.ralvibex_TextBox_URl.Location = new Point(ralvibex_TextBox_URl.Location.X, ralvibex_TextBox_Password.Location.Y + (17+17));
             }
         }
         /// <summary>
@@ -431,6 +431,8 @@ null, control, new object[] { true });
                 ralvibex_ComboBox_Model.Text = ralvibex_ComboBox_Model.Items[0];
                 m_DeviceInfo.ModelName = ralvibex_ComboBox_Model.Text;
                 ModelNameChange();
+                ShowChannelNumber();
+                URl_Visble();
                 ValueChange();
             }
         }
@@ -743,14 +745,21 @@ null, control, new object[] { true });
                 // The value is clamped to the port range 1 to 65535. For example, "70000" becomes
                 // "65535" and "0" becomes "1". The KeyPress handler lets only digits and control
                 // keys through.
-                if (Convert.ToInt32(ralvibex_TextBox_Port.Text) > 65535)
+                int port;
+                if (!ralvibex_TextBox_Port.Text.Trim().All(c => c >= '0' && c <= '9'))
+                {
+                    ralvibex_TextBox_Port.ErrorInput = true;
+                    ralvibex_TextBox_Port.ErrorImageChange();
+                    return;
+                }
+                if (!int.TryParse(ralvibex_TextBox_Port.Text, out port) || port > 65535)
                 {
                     ralvibex_TextBox_Port.Text = "65535";
                     // After the text is replaced, the caret is moved to the end so typing
                     // continues after the clamped value.
                     ralvibex_TextBox_Port.SetLastPlace();
                 }
-                else if (Convert.ToInt32(ralvibex_TextBox_Port.Text) < 1)
+                else if (port < 1)
                 {
                     ralvibex_TextBox_Port.Text = "1";
                     ralvibex_TextBox_Port.SetLastPlace();
@@ -858,9 +867,9 @@ null, control, new object[] { true });
             // per call, and the return value is true when something is wrong.
             if (ralvibex_TextBox_DeviceName.ErrorInput)
             {
-                // The device name warning appears only when the box is both flagged and exactly
-                // empty.
-                if (ralvibex_TextBox_DeviceName.Text == string.Empty)
+                // The device name warning appears only when the box is both flagged and empty
+                // or blank.
+                if (ralvibex_TextBox_DeviceName.Text.Trim() == string.Empty)
                 {
                     ShowMessage(m_DeviceNameError, FormMain.Message_Type.Warning);
                     return true;
