@@ -290,7 +290,7 @@ namespace RALVIBEX.View_Control
                         Current_Kind = Calendar_Kind.month;
                         panel_Year.Refresh();
                         Thread.Sleep(500);
-                        SetDate(new DateTime(year, SettingTime.Month, SettingTime.Day));
+                        SetDate(new DateTime(year, SettingTime.Month, Math.Min(SettingTime.Day, DateTime.DaysInMonth(year, SettingTime.Month))));
                         break;
                     }
             }
@@ -321,7 +321,7 @@ namespace RALVIBEX.View_Control
                         {
                             // Jumps to the start of the next decade. For example, 2023 becomes
                             // 2030, and the left button takes 2023 to 2010.
-                            SetDate(new DateTime((SettingTime.Year + 10) - SettingTime.Year%10, SettingTime.Month, SettingTime.Day));
+                            SetDate(new DateTime((SettingTime.Year + 10) - SettingTime.Year%10, SettingTime.Month, Math.Min(SettingTime.Day, DateTime.DaysInMonth((SettingTime.Year + 10) - SettingTime.Year%10, SettingTime.Month))));
                             break;
                         }
                 }
@@ -347,7 +347,7 @@ namespace RALVIBEX.View_Control
                         }
                     case Calendar_Kind.year:
                         {
-                            SetDate(new DateTime((SettingTime.Year - 10) - SettingTime.Year % 10, SettingTime.Month, SettingTime.Day));
+                            SetDate(new DateTime((SettingTime.Year - 10) - SettingTime.Year % 10, SettingTime.Month, Math.Min(SettingTime.Day, DateTime.DaysInMonth((SettingTime.Year - 10) - SettingTime.Year % 10, SettingTime.Month))));
                             break;
                         }
                 }
@@ -393,7 +393,11 @@ namespace RALVIBEX.View_Control
                 {
                     // The date comes from the year, month and day fields, not SettingTime. With
                     // ShowTime off, the returned time is midnight.
-                    InitialTime = new DateTime(year, month, day, int.Parse(txt_Hour.Text), int.Parse(txt_Minute.Text), int.Parse(txt_Second.Text));
+                    int hour, minute, second;
+                    int.TryParse(txt_Hour.Text, out hour);
+                    int.TryParse(txt_Minute.Text, out minute);
+                    int.TryParse(txt_Second.Text, out second);
+                    InitialTime = new DateTime(year, month, day, hour, minute, second);
                 }
                 else
                 {
