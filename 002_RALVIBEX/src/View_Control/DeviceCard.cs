@@ -167,8 +167,6 @@ namespace RALVIBEX.View_Control
         #endregion
 
         #region "Image for Display"
-        Bitmap m_XXXImage;
-        Bitmap m_XXXsmallImage;
         #endregion
 
         /// <summary>
@@ -618,16 +616,16 @@ namespace RALVIBEX.View_Control
                 {
                     try
                     {
-                        m_XXXImage = new Bitmap(s, false);
+                        Bitmap snapshot = new Bitmap(s, false);
                         // Thumbnail sized to pictureBox1, which fills the 160x120 panel1. A
                         // 640x480 frame is drawn at a quarter of each side into the 160x120
                         // rectangle.
-                        m_XXXsmallImage = new Bitmap(pictureBox1.Width, pictureBox1.Height);
-                        Graphics g = Graphics.FromImage(m_XXXsmallImage);
+                        Bitmap thumbnail = new Bitmap(pictureBox1.Width, pictureBox1.Height);
+                        Graphics g = Graphics.FromImage(thumbnail);
                         g.InterpolationMode = InterpolationMode.Low;
                         g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.Default;
-                        g.DrawImage(m_XXXImage, new Rectangle(0, 0, 160, 120), new Rectangle(0, 0, m_XXXImage.Width, m_XXXImage.Height), GraphicsUnit.Pixel);
-                        m_XXXImage.Dispose();
+                        g.DrawImage(snapshot, new Rectangle(0, 0, 160, 120), new Rectangle(0, 0, snapshot.Width, snapshot.Height), GraphicsUnit.Pixel);
+                        snapshot.Dispose();
                         g.Dispose();
                         //
                         //顯示
@@ -637,9 +635,12 @@ namespace RALVIBEX.View_Control
                             pictureBox2.Visible = false;
                         });
                         // A clone is assigned so the picture box keeps its own bitmap when
-                        // m_XXXsmallImage is disposed on the next line.
-                        pictureBox1.BackgroundImage = (Bitmap)m_XXXsmallImage.Clone();
-                        m_XXXsmallImage.Dispose();
+                        // thumbnail is disposed after it.
+                        this.Invoke((MethodInvoker)delegate
+                        {
+                            pictureBox1.BackgroundImage = (Bitmap)thumbnail.Clone();
+                        });
+                        thumbnail.Dispose();
                         s.Close();
                         s.Dispose();
                         //-----
