@@ -961,6 +961,7 @@ namespace RALVIBEX.View_Control
         private void GetDeviceSetting()
         {
             this.m_IPChange = false;
+            this.m_GetSettingFail = false;
             this.ShowWaiting();
             this.DisconnectVideoControl();
 
@@ -1890,6 +1891,10 @@ namespace RALVIBEX.View_Control
             }
 
             this.GetDeviceSetting();
+            if (this.m_GetSettingFail == true)
+            {
+                this.CloseWaiting();
+            }
             // The storage tab is updated before the switch because CloseStroagePageTab turns a
             // STORAGE view into BASIC. A device that no longer reports storage therefore falls
             // back to the basic page.
@@ -1918,8 +1923,7 @@ namespace RALVIBEX.View_Control
                 default: break;
             }
             
-            // GetDeviceSetting returned early without closing the waiting form or reconnecting, so
-            // both happen here.
+            // GetDeviceSetting returned early without reconnecting, so that happens here.
             if (this.m_GetSettingFail == true)
             {
                 this.CloseWaiting();
@@ -2252,7 +2256,7 @@ namespace RALVIBEX.View_Control
 
         /// <summary>
         /// Sends settings for every device with Value_Change set. Devices that fail IsDeviceExist
-        /// keep the flag and are sent again on the next Apply or save prompt.
+        /// or reject a setting keep the flag and are sent again on the next Apply or save prompt.
         /// </summary>
         private void SendAllSetting()
         {
@@ -2278,28 +2282,31 @@ namespace RALVIBEX.View_Control
                     {
                         // Sending order: stream mode, TV standard and first stream, then PTZ,
                         // fisheye, second stream and storage, each only when that part applies.
-                        deviceCGI.Set_Video_Stream(deviceInfo.StreamMode);
-                        deviceCGI.Set_Video_TV(deviceInfo.Standard);
-                        deviceCGI.Set_All_Video(Convert.ToInt32(deviceInfo.ChannelNumber), deviceInfo.EncoderType1, deviceInfo.Resolution1, deviceInfo.MaxBitrate1, deviceInfo.Bitrate1, deviceInfo.Quality1, deviceInfo.FrameRate1, deviceInfo.Aspect_Ratio);
+                        string replies = deviceCGI.Set_Video_Stream(deviceInfo.StreamMode);
+                        replies += deviceCGI.Set_Video_TV(deviceInfo.Standard);
+                        replies += deviceCGI.Set_All_Video(Convert.ToInt32(deviceInfo.ChannelNumber), deviceInfo.EncoderType1, deviceInfo.Resolution1, deviceInfo.MaxBitrate1, deviceInfo.Bitrate1, deviceInfo.Quality1, deviceInfo.FrameRate1, deviceInfo.Aspect_Ratio);
                         if (deviceInfo.PTZEnable == true)
                         {
-                            deviceCGI.Set_All_PTZ(deviceInfo.PTZVendor, deviceInfo.PTZProtocol, deviceInfo.PTZParity, deviceInfo.PTZBaudrate, deviceInfo.PTZAddress);
+                            replies += deviceCGI.Set_All_PTZ(deviceInfo.PTZVendor, deviceInfo.PTZProtocol, deviceInfo.PTZParity, deviceInfo.PTZBaudrate, deviceInfo.PTZAddress);
                         }
                         if (deviceInfo.IsFisheyeCam == true)
                         {
-                            deviceCGI.Set_Fisheye_Install(deviceInfo.MountingType_Firm, deviceInfo.InstallationAngle_Firm);
+                            replies += deviceCGI.Set_Fisheye_Install(deviceInfo.MountingType_Firm, deviceInfo.InstallationAngle_Firm);
                         }
                         if (deviceInfo.EncoderType2 != null)
                         {
-                            deviceCGI.Set_All_Video(2, deviceInfo.EncoderType2, deviceInfo.Resolution2, deviceInfo.MaxBitrate2, deviceInfo.Bitrate2, deviceInfo.Quality2, deviceInfo.FrameRate2, deviceInfo.Aspect_Ratio);
+                            replies += deviceCGI.Set_All_Video(2, deviceInfo.EncoderType2, deviceInfo.Resolution2, deviceInfo.MaxBitrate2, deviceInfo.Bitrate2, deviceInfo.Quality2, deviceInfo.FrameRate2, deviceInfo.Aspect_Ratio);
                         }
                         // Storage settings are sent only after a storage read has filled
                         // StorageOverwrite.
                         if (deviceInfo.HasStorage == true && deviceInfo.StorageOverwrite != null)
                         {
-                            deviceCGI.Set_Disk_Config(deviceInfo.StorageOverwrite, deviceInfo.StorageLowSpaceThd);
+                            replies += deviceCGI.Set_Disk_Config(deviceInfo.StorageOverwrite, deviceInfo.StorageLowSpaceThd);
                         }
-                        deviceInfo.Value_Change = false;
+                        if (this.SendError(replies, deviceInfo) == false)
+                        {
+                            deviceInfo.Value_Change = false;
+                        }
                         // A short pause and message pump between devices, which keeps the window
                         // responsive when this runs on the UI thread.
                         Thread.Sleep(10);
@@ -2309,7 +2316,11 @@ namespace RALVIBEX.View_Control
             }
             if (this.m_ProcessFail == true)
             {
-                this.ShowMessage(this.languageInfo["MSG_PROCESS_FAIL"] + "\r\n" + this.m_ErrorDevice, FormMain.Message_Type.Error);
+                // ApplyDo runs this on a worker thread; the message is shown on the UI thread.
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    this.ShowMessage(this.languageInfo["MSG_PROCESS_FAIL"] + "\r\n" + this.m_ErrorDevice, FormMain.Message_Type.Error);
+                }));
             }
         }
 
@@ -2471,7 +2482,7 @@ namespace RALVIBEX.View_Control
                     }
                     this.ShowWaiting();
                     // ApplyDo sends all changed devices at once. After one Yes, later devices come
-                    // up again only if they could not be reached.
+                    // up again only if they could not be reached or rejected a setting.
                     this.m_ApplyThreadDead = false;
                     this.CreateApplyThread();
                     // The work runs on a worker thread while this loop pumps messages, so the
