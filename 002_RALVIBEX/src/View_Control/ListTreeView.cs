@@ -57,7 +57,7 @@ namespace RALVIBEX.View_Control
             InitialView(selectDeviceInfo);
         }
         /// <summary>
-        /// Disposes only the child lists this mode created. Only PLAYBACK has a search list.
+        /// Disposes the child lists this mode created, then the control itself. Only PLAYBACK has a search list.
         /// </summary>
         public void Dispose()
         {
@@ -75,6 +75,7 @@ namespace RALVIBEX.View_Control
                     m_DeviceList.Dispose();
                     break;
             }
+            base.Dispose();
         }
         public void NodeGetFocus(string DeviceName)
         {
