@@ -461,6 +461,8 @@ namespace RALVIBEX.View_Control
             if (!ralvibex_CheckBox_PTZSetting.Checked)
                 return;
 
+            int address;
+            bool parsed = int.TryParse(ralvibex_TextBox_PTZAddress.Text, out address);
             if (ralvibex_TextBox_PTZAddress.Text.Trim() == string.Empty)
             {
                 ralvibex_TextBox_PTZAddress.ErrorInput = true;
@@ -475,14 +477,21 @@ namespace RALVIBEX.View_Control
                 ralvibex_TextBox_PTZAddress.Text = ralvibex_TextBox_PTZAddress.Text.TrimStart('0');
                 ralvibex_TextBox_PTZAddress.SetLastPlace();
             }
-            else if (System.Convert.ToInt32(ralvibex_TextBox_PTZAddress.Text) > 999)
+            else if (!parsed && !ralvibex_TextBox_PTZAddress.Text.Trim().All(c => c >= '0' && c <= '9'))
+            {
+                // Pasted text that is not a number gives way to the last accepted address.
+                ralvibex_TextBox_PTZAddress.Text = m_DeviceInfo.PTZAddress;
+                ralvibex_TextBox_PTZAddress.SetLastPlace();
+                return;
+            }
+            else if (!parsed || address > 999)
             {
                 ralvibex_TextBox_PTZAddress.Text = "999";
                 ralvibex_TextBox_PTZAddress.ErrorInput = false;
                 ralvibex_TextBox_PTZAddress.ErrorImageChange();
                 ralvibex_TextBox_PTZAddress.SetLastPlace();
             }
-            else if (System.Convert.ToInt32(ralvibex_TextBox_PTZAddress.Text) < 0)
+            else if (address < 0)
             {
                 ralvibex_TextBox_PTZAddress.Text = "0";
                 ralvibex_TextBox_PTZAddress.ErrorInput = false;
@@ -650,8 +659,8 @@ namespace RALVIBEX.View_Control
             {
                 // Capability path: the committed choice goes to the parser, which returns the
                 // parameters that depend on it. Those combo boxes are refilled, and then all five
-                // PTZ fields are copied into device info. This write-back happens only here, not
-                // in the fallback path below.
+                // PTZ fields are copied into device info. The fallback path below writes them
+                // back as well.
                 List<ParamInfo> paramInfoList = m_Parser.SyncConditionInfo(m_DeviceInfo.ModelName, sourceComboBox.AccessibleDescription, sourceComboBox.Text);
                 UpdateCombobox(paramInfoList);
                 UpdateDeviceInfo();
@@ -667,24 +676,25 @@ namespace RALVIBEX.View_Control
                         case "ACTi":
                             ralvibex_ComboBox_PTZProtocol.ItemsAdd("ACTi");
                             ralvibex_ComboBox_PTZProtocol.Text = "ACTi";
-                            return;
+                            break;
                         case "DYNACOLOR":
                             ralvibex_ComboBox_PTZProtocol.ItemsAdd("DYNACOLOR");
                             ralvibex_ComboBox_PTZProtocol.Text = "DYNACOLOR";
-                            return;
+                            break;
                         case "PELCO":
                             ralvibex_ComboBox_PTZProtocol.ItemsAdd("PELCOD");
                             ralvibex_ComboBox_PTZProtocol.ItemsAdd("PELCOP");
                             ralvibex_ComboBox_PTZProtocol.Text = "PELCOD";
-                            return;
+                            break;
                         case "SONY":
                             ralvibex_ComboBox_PTZProtocol.ItemsAdd("VISCA");
                             ralvibex_ComboBox_PTZProtocol.Text = "VISCA";
-                            return;
+                            break;
 
 
                     }
                 }
+                UpdateDeviceInfo();
 
             }
 
