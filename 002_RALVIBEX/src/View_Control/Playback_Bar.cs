@@ -166,12 +166,12 @@ namespace RALVIBEX.View_Control
             if (Current_File_Size > Total_File_Size)
             {
                 Download_Lenght = this.Width;
-                gr.FillRectangle(new SolidBrush(Color.FromArgb(156, 155, 155)), 0, 13, Download_Lenght, 6);
+                using (SolidBrush fullBrush = new SolidBrush(Color.FromArgb(156, 155, 155))) gr.FillRectangle(fullBrush, 0, 13, Download_Lenght, 6);
             }
 
             #endregion
 
-            gr.FillRectangle(new SolidBrush(Color.FromArgb(156, 155, 155)), 0, 13, Download_Lenght, 6);
+            using (SolidBrush downloadBrush = new SolidBrush(Color.FromArgb(156, 155, 155))) gr.FillRectangle(downloadBrush, 0, 13, Download_Lenght, 6);
             #endregion
 
             if (this.Width != 0 && this.Height != 0 && Total_File_Size != 0 && Total_Secound != 0)
@@ -183,7 +183,7 @@ namespace RALVIBEX.View_Control
                     // of 10,000 bytes gives 0.30 × 138 = 41.4, which becomes 41 pixels. Clicks and
                     // drags are limited to this length.
                     Download_Lenght = Convert.ToInt32(Math.Round(Current_File_Size / (double)Total_File_Size, 2) * (this.Width - 12));
-                    gr.FillRectangle(new SolidBrush(Color.FromArgb(156, 155, 155)), 0, 13, Download_Lenght, 6);
+                    using (SolidBrush percentBrush = new SolidBrush(Color.FromArgb(156, 155, 155))) gr.FillRectangle(percentBrush, 0, 13, Download_Lenght, 6);
                 }
                 #endregion
 
@@ -216,7 +216,10 @@ namespace RALVIBEX.View_Control
                 }
                 #endregion
             }
-            this.CreateGraphics().DrawImage(bm, new Point(0, 0));
+            using (Graphics screen = this.CreateGraphics()) screen.DrawImage(bm, new Point(0, 0));
+            brush.Dispose();
+            gr.Dispose();
+            bm.Dispose();
 
         }
 
