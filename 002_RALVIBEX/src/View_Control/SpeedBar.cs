@@ -125,9 +125,9 @@ namespace RALVIBEX.View_Control
                 i += 1;
             }
 
-            // With no stop in range, the ball goes to the last stop but _index and X keep their
-            // old values and no event is raised.
-            return site[key.Length - 1];
+            // With no stop in range, the ball goes to the last stop and _index and X follow it.
+            X = key[key.Length - 1];
+            return site[_index = key.Length - 1];
         }
 
         /// <summary>
