@@ -56,6 +56,12 @@ namespace RALVIBEX.View_Control
                 ralvibex_CheckBox_DiskConfigEnable.Enabled = false;
                 ralvibex_CheckBox_DiskConfigEnable.EnableChangeForImage();
                 Label_String.ForeColor = Color.FromArgb(74, 74, 74);
+                Label_StatusValue.Text = "--";
+                Label_AvaliableSpaceValue.Text = "-- / -- G";
+                Label_FileSystemValue.Text = "UNKNOWN";
+                Label_SizeInfo.Text = Label_AvaliableSpaceValue.Text;
+                Label_PercentValue.Text = "--";
+                Panel_ColorImage.Visible = false;
             }
             else
             {
@@ -78,8 +84,8 @@ namespace RALVIBEX.View_Control
                     }
                     // Sizes are divided by 1,000,000 and cut, not rounded, to at most four
                     // characters: free 1,320,000 and total 3,500,000 give "1.32 / 3.5G".
-                    double StorageFreeSize = Convert.ToInt32(m_DeviceInfo.StorageFreeSize);
-                    double StorageTotalSize = Convert.ToInt32(m_DeviceInfo.StorageTotalSize);
+                    double StorageFreeSize = Convert.ToInt64(m_DeviceInfo.StorageFreeSize);
+                    double StorageTotalSize = Convert.ToInt64(m_DeviceInfo.StorageTotalSize);
                     string str_A = (StorageFreeSize / 1000000).ToString();
                     string str_B = (StorageTotalSize / 1000000).ToString();
                     int temp1 = 4, temp2 = 4;
