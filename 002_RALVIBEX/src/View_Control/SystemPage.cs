@@ -221,6 +221,7 @@ namespace RALVIBEX.View_Control
                 List<UserConfig.UserInfo> UserInfoList = UserSetting.GetUserSetting();
                 // Staff fields start disabled and are re-enabled only when a USER entry turns the
                 // staff check box on.
+                ralvibex_CheckBox_Staff.Checked = false;
                 ralvibex_TextBox_StaffUserName.Enabled = false;
                 ralvibex_TextBox_StaffUserName.EnableChangeForImage();
                 ralvibex_TextBox_StaffPassword.Enabled = false;
