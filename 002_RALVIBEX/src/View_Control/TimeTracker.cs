@@ -813,15 +813,13 @@ namespace RALVIBEX.View_Control
 					if (((int)Times >= DelayTime) | (SyncMovingTimes > 1) | (IsMouseDown))
 						break;
 					Times += 12;
-					dis_width += Move_Value;
-					BT_move += Move_Value;
-					Working(true);
+					Glide_Step(Move_Value);
 					if (evt_ReturnCurrentTime != null)
 						evt_ReturnCurrentTime(current_time);
 					// A new press ends the glide with a final redraw.
 					if (!Wait_Time_Loop((int)Times))
 					{
-						Working(true);
+						Glide_Step(0);
 						break;
 					}
 					rePaint(title);
@@ -830,6 +828,22 @@ namespace RALVIBEX.View_Control
 				rePaint(title);
 			}
 			IsMove = false;
+		}
+
+		private void Glide_Step(Int32 Move_Value)
+		{
+			try
+			{
+				if (IsHandleCreated)
+					Invoke(new MethodInvoker(delegate()
+					{
+						dis_width += Move_Value;
+						BT_move += Move_Value;
+						Working(true);
+					}));
+			}
+			catch
+			{ }
 		}
 
 		/// <summary>
@@ -1061,7 +1075,10 @@ namespace RALVIBEX.View_Control
 			BT_move = -content.Width;
 			try
 			{
+				Bitmap Old_BT = BT;
 				BT = new Bitmap(content.Width * 3, content.Width);
+				if (Old_BT != null)
+					Old_BT.Dispose();
 				Graphics g = Graphics.FromImage(BT);
 				// The bitmap's x = 0 lies 1.5 content widths before the current time. With BT_move
 				// at -content.Width, the left edge of content shows current minus half a width,
@@ -1079,6 +1096,7 @@ namespace RALVIBEX.View_Control
 
                     ProcessRowdata(StartDrawTime, out ReworkData_row, TimeInfo_RowData);
                     DrawData(ReworkData_row, time_BT, g);
+                    time_BT.Dispose();
                 }
 
                 Bitmap event_BT;
@@ -1091,7 +1109,9 @@ namespace RALVIBEX.View_Control
 
                     ProcessRowdata(StartDrawTime, out ReworkData_event, TimeInfo_EventData);
                     DrawData(ReworkData_event, event_BT, g);
+                    event_BT.Dispose();
                 }
+                g.Dispose();
 				
 			}
 			catch
