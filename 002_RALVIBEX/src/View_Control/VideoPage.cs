@@ -190,6 +190,7 @@ namespace RALVIBEX.View_Control
             else
             {
                 this.Panel_MediaList1.Visible = true;
+                this.Panel_MaximumBitrate1_and_Quality1.Visible = true;
                 if (m_DeviceInfo.EncoderType1 == "MJPEG")
                 {
                     this.Panel_Bitrate1.Visible = false;
@@ -231,6 +232,7 @@ namespace RALVIBEX.View_Control
                 if (m_DeviceInfo.EncoderType2 != null)
                 {
                     this.Panel_MediaList2.Visible = true;
+                    this.Panel_MaximumBitrate2_and_Quality2.Visible = true;
                     if (m_DeviceInfo.EncoderType2 == "MJPEG")
                     {
                         this.Panel_Bitrate2.Visible = false;
