@@ -138,6 +138,7 @@ namespace VideoControl
         private int IndexNumber;
         private bool _IsConnect;
         private IVideoContract _video;
+        private IVideoContract _subscribedVideo;
         private string _captionPattern;
         private StreamingSettings? _sec;
         private MediaConnectionSettings _mcc;
@@ -828,6 +829,7 @@ namespace VideoControl
         public void SetMotionSettingInfo(List<Array> MotionInfo)
         {
             MyRect.Clear();
+            Index_Motion = 0;
             if (Is_QuadServer)
             {
                 // Quad: coordinates are halved and shifted into quarter i, column i % 2 and row i
@@ -959,8 +961,9 @@ namespace VideoControl
         }
         private void SubscribeEvent()
         {
-            if (_video == null)
+            if (_video == null || _video == _subscribedVideo)
                 return;
+            _subscribedVideo = _video;
 
             _video.AfterRenderReceived += _video_AfterRenderReceived;
             _video.DateTimeReceived += _video_DateTimeReceived;
@@ -2968,6 +2971,8 @@ namespace VideoControl
         /// </summary>
         public void Do_DigitalPTZ_ZoomIn()
         {
+            if (_video == null)
+                return;
             if (IsDigitalPTZ)
             {
                 int zoomX = m_zoomspeed * m_zoomrateX;
@@ -2991,6 +2996,8 @@ namespace VideoControl
         }
         public void Do_DigitalPTZ_ZoomOut()
         {
+            if (_video == null)
+                return;
             if (IsDigitalPTZ)
             {
                 _video.DigitalPtzEnable(true);
