@@ -762,10 +762,11 @@ namespace RALVIBEX
 
             try
             {
-                FileStream fs = new FileStream(systemInfo.ExportFilePath + @"\testFile.txt", FileMode.Create);
+                string TestFile = systemInfo.ExportFilePath + @"\" + Guid.NewGuid().ToString("N") + ".txt";
+                FileStream fs = new FileStream(TestFile, FileMode.Create);
                 fs.Close();
                 fs.Dispose();
-                File.Delete(systemInfo.ExportFilePath + @"\testFile.txt");
+                File.Delete(TestFile);
             }
             catch
             {

@@ -170,12 +170,15 @@ namespace RALVIBEX.Tests
             Timer cancel = new Timer { Interval = 20000 };
             cancel.Tick += delegate { cancel.Stop(); Ui.Click(Ui.OpenForm<FormWating>(), "ralvibex_Btn_Close_MouseClick"); };
             cancel.Start();
+            // The folder check before the download leaves a user's file alone, whatever its name.
+            File.WriteAllText(Path.Combine(m_Export, "testFile.txt"), "mine");
             Ui.Click(m_Main, "Playback_btn_Download_MouseClick");
             cancel.Dispose();
 
             Assert.Equal("100%", Ui.Get<Label>(Ui.OpenForm<FormWating>(), "label1").Text);
             string file = Assert.Single(Exported("*.raw"));
             Assert.Equal(File.ReadAllBytes(Downloaded(item)), File.ReadAllBytes(file));
+            Assert.Equal("mine", File.ReadAllText(Path.Combine(m_Export, "testFile.txt")));
         }
 
         [Fact]
