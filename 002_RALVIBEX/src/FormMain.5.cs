@@ -186,9 +186,13 @@ namespace RALVIBEX
                 g.DrawString(cmb_Timspen.Items[ii].ToString(), font, Brushes.White, new Point(0, ii * (15)));
                 g.FillRectangle(hbackgroundBrusha, r.X + 110, r.Y + 5, r.Width - 10, r.Height - 10);
             }
-            Bitmap img = new Bitmap(Resources.foucs_frame, new Size(cmb_Timspen.Width - 3, 15));
+            Image frame = Resources.foucs_frame;
+            Bitmap img = new Bitmap(frame, new Size(cmb_Timspen.Width - 3, 15));
+            frame.Dispose();
             Graphics HighLight = Graphics.FromImage(img);
             e.Graphics.DrawImage(img, 1, 15 * cmb_Timspen.SelectedIndex);
+            HighLight.Dispose();
+            img.Dispose();
         }
 
         private void cmb_Timspen_SelectedIndexChanged(object sender, EventArgs e)
