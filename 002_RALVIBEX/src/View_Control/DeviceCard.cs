@@ -1089,12 +1089,19 @@ namespace RALVIBEX.View_Control
             else
             {
                 // Clamps the port to 1..65535, so "70000" becomes "65535" and "0" becomes "1". The
-                // key filter has already limited input to digits.
-                if (Convert.ToInt32(m_TextBoxPort.Text) > 65535)
+                // key filter does not stop pasted text, which is flagged when it is not a number.
+                int port;
+                if (!m_TextBoxPort.Text.Trim().All(c => c >= '0' && c <= '9'))
+                {
+                    m_TextBoxPort.ErrorInput = true;
+                    m_TextBoxPort.ShowErrorImage();
+                    return;
+                }
+                if (!int.TryParse(m_TextBoxPort.Text, out port) || port > 65535)
                 {
                     m_TextBoxPort.Text = "65535";
                 }
-                else if (Convert.ToInt32(m_TextBoxPort.Text) < 1)
+                else if (port < 1)
                 {
                     m_TextBoxPort.Text = "1";
                 }
