@@ -14,7 +14,7 @@ case "${1:-}" in
     xvfb-run -a dotnet test RALVIBEX.sln --no-build -nologo -v q
     ;;
   start)
-    out=002_RALVIBEX/bin/Debug/net48
+    out=RALVIBEX/bin/Debug/net48
     # The device search goes to this machine, where the device stand-in answers.
     sed -i 's|<value>255.255.255.255</value>|<value>127.0.0.1</value>|' "$out/RALVIBEX.exe.config"
     mono stubs/DeviceStandIn/bin/Debug/net48/DeviceStandIn.exe --devices 2 &
