@@ -86,23 +86,23 @@ namespace RALVIBEX.View_Control
                     // characters: free 1,320,000 and total 3,500,000 give "1.32 / 3.5G".
                     double StorageFreeSize = Convert.ToInt64(m_DeviceInfo.StorageFreeSize);
                     double StorageTotalSize = Convert.ToInt64(m_DeviceInfo.StorageTotalSize);
-                    string str_A = (StorageFreeSize / 1000000).ToString();
-                    string str_B = (StorageTotalSize / 1000000).ToString();
-                    int temp1 = 4, temp2 = 4;
-                    if (str_A.Length < 4)
+                    string FreeText = (StorageFreeSize / 1000000).ToString();
+                    string TotalText = (StorageTotalSize / 1000000).ToString();
+                    int FreeLength = 4, TotalLength = 4;
+                    if (FreeText.Length < 4)
                     {
-                        temp1 = str_A.Length;
+                        FreeLength = FreeText.Length;
                     }
-                    if (str_B.Length < 4)
+                    if (TotalText.Length < 4)
                     {
-                        temp2 = str_B.Length;
+                        TotalLength = TotalText.Length;
                     }
-                    string Value_A = (StorageFreeSize / 1000000).ToString().Substring(0, temp1);
-                    string Value_B = (StorageTotalSize / 1000000).ToString().Substring(0, temp2);
-                    double FreeSize = Convert.ToDouble(Value_A);
-                    double TotalSize = Convert.ToDouble(Value_B);
+                    string FreeValue = (StorageFreeSize / 1000000).ToString().Substring(0, FreeLength);
+                    string TotalValue = (StorageTotalSize / 1000000).ToString().Substring(0, TotalLength);
+                    double FreeSize = Convert.ToDouble(FreeValue);
+                    double TotalSize = Convert.ToDouble(TotalValue);
                     double UserSize = TotalSize - FreeSize;
-                    Label_AvaliableSpaceValue.Text = Value_A + " / " + Value_B + "G";
+                    Label_AvaliableSpaceValue.Text = FreeValue + " / " + TotalValue + "G";
                     Label_FileSystemValue.Text = m_DeviceInfo.StorageFileSystem;
                     DrawInfo(FreeSize, TotalSize, UserSize);
                     List<string> strValueList = new List<string>();
