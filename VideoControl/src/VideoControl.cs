@@ -125,7 +125,7 @@ namespace VideoControl
         private int W = 0, H = 0;
         private bool IsStretch = true;
         private string DeviceName;
-        private bool Is_ShowConnectFail_Image = false;
+        private bool Is_DrawFocus = false;
         private bool IsDisconnect = false;
         private Bitmap btmDI1 = null;
         private Bitmap btmDI2 = null;
@@ -197,7 +197,7 @@ namespace VideoControl
         public VideoControl(bool DrawFocus)
         {
             InitializeComponent();
-            Is_ShowConnectFail_Image = DrawFocus;
+            Is_DrawFocus = DrawFocus;
             InitialPanel.Visible = true;
             MouseDown += M_down;
             MouseMove += M_move;
@@ -435,7 +435,7 @@ namespace VideoControl
             {
                 // On an unfocused tile the first left press only prepares focus, which
                 // VideoControl_MouseUp applies.
-                if (Is_ShowConnectFail_Image & !IsFocus)
+                if (Is_DrawFocus & !IsFocus)
                 {
                     IsCloseDigitalSubWindow = true;
                 }
@@ -899,7 +899,7 @@ namespace VideoControl
                 for (int i = 0; i < MyRect.Count; i++)
                 {
                     int[] A = new int[6];
-                    int OX, OY, OWight, OHeight;
+                    int OX, OY, ORight, OBottom;
                     A[0] = MyRect[i].IsVisible ? 1 : 0;
                     A[1] = i;
                     switch (i)
@@ -907,39 +907,39 @@ namespace VideoControl
                         case 0:
                             OX = MyRect[i].Rect.Location.X * 2 * Image_Width / Motion_Width;
                             OY = MyRect[i].Rect.Location.Y * 2 * Image_Height / Motion_Height;
-                            OWight = (OX / 2 + MyRect[i].Rect.Size.Width * Image_Width / Motion_Width) * 2;
-                            OHeight = (OY / 2 + MyRect[i].Rect.Size.Height * Image_Height / Motion_Height) * 2;
+                            ORight = (OX / 2 + MyRect[i].Rect.Size.Width * Image_Width / Motion_Width) * 2;
+                            OBottom = (OY / 2 + MyRect[i].Rect.Size.Height * Image_Height / Motion_Height) * 2;
                             break;
                         case 1:
                             OX = (MyRect[i].Rect.Location.X - this.Width / 2) * 2 * Image_Width / Motion_Width;
                             OY = MyRect[i].Rect.Location.Y * 2 * Image_Height / Motion_Height;
-                            OWight = (OX / 2 + MyRect[i].Rect.Size.Width * Image_Width / Motion_Width) * 2;
-                            OHeight = (OY / 2 + MyRect[i].Rect.Size.Height * Image_Height / Motion_Height) * 2;
+                            ORight = (OX / 2 + MyRect[i].Rect.Size.Width * Image_Width / Motion_Width) * 2;
+                            OBottom = (OY / 2 + MyRect[i].Rect.Size.Height * Image_Height / Motion_Height) * 2;
                             break;
                         case 2:
                             OX = MyRect[i].Rect.Location.X * 2 * Image_Width / Motion_Width;
                             OY = (MyRect[i].Rect.Location.Y - this.Height / 2) * 2 * Image_Height / Motion_Height;
-                            OWight = (OX / 2 + MyRect[i].Rect.Size.Width * Image_Width / Motion_Width) * 2;
-                            OHeight = (OY / 2 + MyRect[i].Rect.Size.Height * Image_Height / Motion_Height) * 2;
+                            ORight = (OX / 2 + MyRect[i].Rect.Size.Width * Image_Width / Motion_Width) * 2;
+                            OBottom = (OY / 2 + MyRect[i].Rect.Size.Height * Image_Height / Motion_Height) * 2;
                             break;
                         case 3:
                             OX = (MyRect[i].Rect.Location.X - this.Width / 2) * 2 * Image_Width / Motion_Width;
                             OY = (MyRect[i].Rect.Location.Y - this.Height / 2) * 2 * Image_Height / Motion_Height;
-                            OWight = (OX / 2 + MyRect[i].Rect.Size.Width * Image_Width / Motion_Width) * 2;
-                            OHeight = (OY / 2 + MyRect[i].Rect.Size.Height * Image_Height / Motion_Height) * 2;
+                            ORight = (OX / 2 + MyRect[i].Rect.Size.Width * Image_Width / Motion_Width) * 2;
+                            OBottom = (OY / 2 + MyRect[i].Rect.Size.Height * Image_Height / Motion_Height) * 2;
                             break;
                         default:
                             OX = 0;
                             OY = 0;
-                            OWight = 0;
-                            OHeight = 0;
+                            ORight = 0;
+                            OBottom = 0;
                             break;
                     }
 
                     A[2] = OX;
                     A[3] = OY;
-                    A[4] = OWight;
-                    A[5] = OHeight;
+                    A[4] = ORight;
+                    A[5] = OBottom;
                     Motion_Settingvalue.Add(A);
                 }
             }
@@ -1274,7 +1274,7 @@ namespace VideoControl
         {            
             // On loss the adapter is torn down and a new connect thread starts with the settings
             // from the last Connect call.
-            MethodInvoker disConnect = null;
+            MethodInvoker showLoading = null;
             // Set before the event, so evt_Connected subscribers already see the disconnected
             // state when NetworkLossReceived fires.
             IsConnect = false;
@@ -1292,9 +1292,9 @@ namespace VideoControl
                 // Cleared so Connect builds new render settings from hand, W and H.
                 _render = null;
 
-                if (disConnect == null)
+                if (showLoading == null)
                 {
-                    disConnect = new MethodInvoker(() =>
+                    showLoading = new MethodInvoker(() =>
                     {
                         InitialPanel.Visible = false;
                         ConnectFailPanel.Visible = false;
@@ -1303,7 +1303,7 @@ namespace VideoControl
                     });
                 }
                 // Blocks until the UI thread has shown the loading mask.
-                this.Invoke(disConnect);
+                this.Invoke(showLoading);
 
                 if (IsDisconnect)
                     return;
@@ -1516,7 +1516,7 @@ namespace VideoControl
         {
             // 2 px frame, orange when focused and grey otherwise, drawn only when the constructor
             // enabled it.
-            if (!Is_ShowConnectFail_Image)
+            if (!Is_DrawFocus)
                 return;
             if (IsFocus)
                 g.DrawRectangle(new Pen(Color.FromArgb(220, 139, 73), 2f), new Rectangle(1, 1, this.Width - 2, this.Height - 2));
@@ -2014,14 +2014,14 @@ namespace VideoControl
 
             _video.Play();
         }
-        public void AllVisible()
+        public void HideAll()
         {
-            MethodInvoker alVisible = null;
+            MethodInvoker hideAll = null;
             try
             {
-                if (alVisible == null)
+                if (hideAll == null)
                 {
-                    alVisible = new MethodInvoker(() =>
+                    hideAll = new MethodInvoker(() =>
                     {
                         this.pic_Loading.Visible = false;
                         this.ConnectFailPanel.Visible = false;
@@ -2031,7 +2031,7 @@ namespace VideoControl
                         this.Refresh();
                     });
                 }
-                this.Invoke(alVisible);
+                this.Invoke(hideAll);
 
             }
             catch
@@ -2923,7 +2923,7 @@ namespace VideoControl
             DoPTZ = false;
             if (evt_IndexChange != null)
                 evt_IndexChange(IndexNumber);
-            if (Is_ShowConnectFail_Image & OSDinfo != null)
+            if (Is_DrawFocus & OSDinfo != null)
                 IsFocus = true;
         }
         /// <summary>
@@ -3270,7 +3270,7 @@ namespace VideoControl
         }
         private void InitialPanel_Paint(object sender, PaintEventArgs e)
         {
-            if (Is_ShowConnectFail_Image)
+            if (Is_DrawFocus)
                 DrawFocus(e.Graphics);
         }
         public bool SetFocus(string ContentText)
