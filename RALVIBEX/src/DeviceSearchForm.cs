@@ -1790,13 +1790,13 @@ namespace RALVIBEX
                 m_SelectDeviceList[i] = GetAllDeviceInfo(m_SelectDeviceList[i], i);
                 // Pauses 250 ms between devices, pumping messages so the waiting form keeps
                 // painting.
-                DateTime retryDateTime1 = DateTime.Now;
-                TimeSpan spanRetry = new TimeSpan();
-                while (spanRetry.TotalMilliseconds < 250)
+                DateTime pauseStart = DateTime.Now;
+                TimeSpan paused = new TimeSpan();
+                while (paused.TotalMilliseconds < 250)
                 {
                     System.Threading.Thread.Sleep(1);
                     Application.DoEvents();
-                    spanRetry = DateTime.Now.Subtract(retryDateTime1);
+                    paused = DateTime.Now.Subtract(pauseStart);
                 }
             }
             string path = Environment.CurrentDirectory;
@@ -2113,13 +2113,13 @@ namespace RALVIBEX
             m_Form_Wating.OpenLocation = new Point(mainForm.Location.X + mainForm.Width / 2 - m_Form_Wating.Width / 2, mainForm.Location.Y + mainForm.Height / 2 - m_Form_Wating.Height / 2);
             m_Form_Wating.Show();
 
-            DateTime retryDateTime1 = DateTime.Now;
-            TimeSpan spanRetry = new TimeSpan();
-            while (spanRetry.TotalMilliseconds < 250)
+            DateTime pauseStart = DateTime.Now;
+            TimeSpan paused = new TimeSpan();
+            while (paused.TotalMilliseconds < 250)
             {
                 System.Threading.Thread.Sleep(1);
                 Application.DoEvents();
-                spanRetry = DateTime.Now.Subtract(retryDateTime1);
+                paused = DateTime.Now.Subtract(pauseStart);
             }
         }
 

@@ -24,11 +24,11 @@ namespace RALVIBEX
                 return;
             }
 
-            DateTime dt_1 = Read_StartTime();
-            DateTime dt_2 = Read_EndTime();
+            DateTime startTime = Read_StartTime();
+            DateTime endTime = Read_EndTime();
 
 
-            TimeSpan timespan = dt_2 - dt_1;
+            TimeSpan timespan = endTime - startTime;
             if(timespan.TotalSeconds <10)
             {
                 if (Ctl.Tag.ToString() == "Start")
@@ -37,11 +37,11 @@ namespace RALVIBEX
                     // did not edit is the one moved. With Tag "Start", a start of 10:00:00 and an
                     // end of 10:00:05 gives an end of 10:00:10. An end earlier than the start
                     // gives a negative span, which also lands here.
-                    Cmb_ExportFileEndTimeDate.Text = dt_1.AddSeconds(10).ToString(@"yyyy / MM / dd  HH : mm : ss");
+                    Cmb_ExportFileEndTimeDate.Text = startTime.AddSeconds(10).ToString(@"yyyy / MM / dd  HH : mm : ss");
                 }
                 else
                 {
-                    Cmb_ExportFileStartTimeDate.Text = dt_2.AddSeconds(-10).ToString(@"yyyy / MM / dd  HH : mm : ss");
+                    Cmb_ExportFileStartTimeDate.Text = endTime.AddSeconds(-10).ToString(@"yyyy / MM / dd  HH : mm : ss");
                 }
             }
 
@@ -51,21 +51,21 @@ namespace RALVIBEX
             {
                 if (Ctl.Tag.ToString() == "Start")
                 {
-                    Cmb_ExportFileEndTimeDate.Text = dt_1.AddHours(1).ToString(@"yyyy / MM / dd  HH : mm : ss");
+                    Cmb_ExportFileEndTimeDate.Text = startTime.AddHours(1).ToString(@"yyyy / MM / dd  HH : mm : ss");
                 }
                 else
                 {
-                    Cmb_ExportFileStartTimeDate.Text = dt_2.AddHours(-1).ToString(@"yyyy / MM / dd  HH : mm : ss");
+                    Cmb_ExportFileStartTimeDate.Text = endTime.AddHours(-1).ToString(@"yyyy / MM / dd  HH : mm : ss");
                 }
             }
 
             // The fields may have been rewritten above, so they are read again before the tracker
             // is updated. The tracker then always shows the range the export will use.
-            dt_1 = Read_StartTime();
-            dt_2 = Read_EndTime();
+            startTime = Read_StartTime();
+            endTime = Read_EndTime();
 
-            timeTracker1.SetCurrentTime(dt_1);
-            timeTracker1.Set_StartEndTime(dt_1, dt_2);
+            timeTracker1.SetCurrentTime(startTime);
+            timeTracker1.Set_StartEndTime(startTime, endTime);
         }
 
         private DateTime Read_StartTime()
@@ -596,10 +596,10 @@ namespace RALVIBEX
 
             this.Invoke(new MethodInvoker(() =>
             {
-                TimeSpan t1 = Current - this.Playback_StartTime;
+                TimeSpan elapsed = Current - this.Playback_StartTime;
                 // Only the Hours component is shown, so elapsed time is displayed in hh:mm:ss
                 // form.
-                lal_PlayCurrentTime.Text = string.Format("{0}:{1}:{2}", t1.Hours.ToString("00"), t1.Minutes.ToString("00"), t1.Seconds.ToString("00")) + " / " + this.Playback_TimeSpan;
+                lal_PlayCurrentTime.Text = string.Format("{0}:{1}:{2}", elapsed.Hours.ToString("00"), elapsed.Minutes.ToString("00"), elapsed.Seconds.ToString("00")) + " / " + this.Playback_TimeSpan;
 
             }));
         }

@@ -648,13 +648,13 @@ namespace RALVIBEX
             // Pumps messages for at least 500 ms so the waiting form can paint and the search
             // dialog can close before the search runs.
             ShowWaiting(false);
-            DateTime Test = DateTime.Now;
-            TimeSpan Time = new TimeSpan();
-            while (Time.TotalMilliseconds < 500)
+            DateTime WaitStart = DateTime.Now;
+            TimeSpan Waited = new TimeSpan();
+            while (Waited.TotalMilliseconds < 500)
             {
                 System.Threading.Thread.Sleep(1);
                 Application.DoEvents();
-                Time = DateTime.Now.Subtract(Test);
+                Waited = DateTime.Now.Subtract(WaitStart);
             }
             Playback_SearchTime = SearchTime;
             Playback_SearchPeriod = Min;

@@ -2197,13 +2197,13 @@ namespace RALVIBEX
             m_ProcessWaiting.Show();
 
             //Delay 0.25 sec
-            DateTime Start11 = DateTime.Now;
-            TimeSpan Elapsed11 = new TimeSpan();
-            while (Elapsed11.TotalMilliseconds < 250)
+            DateTime WaitStart = DateTime.Now;
+            TimeSpan Waited = new TimeSpan();
+            while (Waited.TotalMilliseconds < 250)
             {
                 Thread.Sleep(1);
                 Application.DoEvents();
-                Elapsed11 = DateTime.Now.Subtract(Start11);
+                Waited = DateTime.Now.Subtract(WaitStart);
             }
         }
 

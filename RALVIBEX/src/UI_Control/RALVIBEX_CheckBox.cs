@@ -12,18 +12,18 @@ namespace RALVIBEX.UI_Control
     {
         public event EventHandler CheckedChanged
         {
-            add { em += value; }
-            remove { em -= value; }
+            add { checkedChanged += value; }
+            remove { checkedChanged -= value; }
         }
 
-        private EventHandler em;
+        private EventHandler checkedChanged;
 
         protected virtual void OnCheckChanged(EventArgs e)
         {
             // The check for null skips raising the event when nothing has subscribed.
-            if (em != null)
+            if (checkedChanged != null)
             {
-                em(this, e);
+                checkedChanged(this, e);
             }
         }
 

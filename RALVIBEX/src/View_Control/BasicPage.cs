@@ -24,9 +24,9 @@ namespace RALVIBEX.View_Control
         private string m_PortError;
         private string m_PasswordError;
         private string m_UserNameError;
-        private string m_UserNameError2;
+        private string m_UserNameFormatError;
         private string m_IPAddressError;
-        private string m_IPAddressError2;
+        private string m_IPAddressFormatError;
         private string m_DeviceNameError;
 
         #endregion
@@ -114,9 +114,9 @@ null, control, new object[] { true });
             m_PortError = languageInfo["MSG_PORT_EMPTY"];
             m_PasswordError = languageInfo["MSG_PASSWORD_EMPTY"];
             m_UserNameError = languageInfo["MSG_USERNAME_EMPTY"];
-            m_UserNameError2 = languageInfo["MSG_USERNAME_FORMAT"];
+            m_UserNameFormatError = languageInfo["MSG_USERNAME_FORMAT"];
             m_IPAddressError = languageInfo["MSG_IPADDRESS_EMPTY"];
-            m_IPAddressError2 = languageInfo["MSG_IPADDRESS_FORMAT"];
+            m_IPAddressFormatError = languageInfo["MSG_IPADDRESS_FORMAT"];
             m_DeviceNameError = languageInfo["MSG_DEVICENAME_EMPTY"];
         }
         #endregion
@@ -892,7 +892,7 @@ null, control, new object[] { true });
 
                         if (((keyNumber < 65) || (keyNumber > 90)) && ((keyNumber < 97) || (keyNumber > 122)))
                         {
-                            ShowMessage(m_IPAddressError2, FormMain.Message_Type.Warning);
+                            ShowMessage(m_IPAddressFormatError, FormMain.Message_Type.Warning);
                             return true;
 
                         }
@@ -912,7 +912,7 @@ null, control, new object[] { true });
                 }
                 else
                 {
-                     ShowMessage(m_UserNameError2, FormMain.Message_Type.Warning);
+                     ShowMessage(m_UserNameFormatError, FormMain.Message_Type.Warning);
                 }
                 return true;
 

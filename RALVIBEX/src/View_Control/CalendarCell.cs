@@ -8,7 +8,7 @@ namespace RALVIBEX.View_Control
     {
 
         
-        private del_ReturnIndex ca;
+        private del_ReturnIndex returnDateInfo;
         private string Calendar_Info;
         private int Index;
         private bool IsHover;
@@ -20,8 +20,8 @@ namespace RALVIBEX.View_Control
         private Bitmap bt_enable;
         public event del_ReturnIndex evt_ReturnDateInfo
         {
-            add { ca += value; }
-            remove { ca -= value; }
+            add { returnDateInfo += value; }
+            remove { returnDateInfo -= value; }
         }
         private bool IsVisible = true;
   
@@ -84,8 +84,8 @@ namespace RALVIBEX.View_Control
 
           
 
-            if (ca != null)
-                ca(Index);
+            if (returnDateInfo != null)
+                returnDateInfo(Index);
         }
 
         private void CalendarCell_MouseEnter(object sender, EventArgs e)

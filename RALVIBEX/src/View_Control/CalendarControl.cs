@@ -93,16 +93,15 @@ namespace RALVIBEX.View_Control
             }
             SettingTime = DT;
 
-            // This is the first of the shown month, not the current time. It is used only to find
-            // the weekday the month starts on.
-            DateTime Now = new DateTime(DT.Year, DT.Month, 1);
+            // Used only to find the weekday the month starts on.
+            DateTime FirstOfMonth = new DateTime(DT.Year, DT.Month, 1);
             month = DT.Month;
             day = DT.Day;
             year = DT.Year;
             // DayOfWeek counts Sunday as 0, so this is -1 for a month starting on Sunday. Layout
             // adds 1 back, making the column of day 1 equal its DayOfWeek, which matches the
             // Sun-first header.
-            StartDayOfWeek = (int)Now.DayOfWeek - 1;
+            StartDayOfWeek = (int)FirstOfMonth.DayOfWeek - 1;
             DaysInMonth = DateTime.DaysInMonth(DT.Year, DT.Month);
 
             switch (Current_Kind)

@@ -158,12 +158,12 @@ namespace RALVIBEX.View_Control
                 Panel_SearchTypes.Visible = true;
                 return m_SearchResultListExpensionHeight;
             }
-            int busy_space = Height - Panel_SearchResultTitle.Height - Panel_SearchTypes.Height;
+            int free_space = Height - Panel_SearchResultTitle.Height - Panel_SearchTypes.Height;
             // Each result item takes 52 pixels: 50 for the item and 2 of spacing (see
             // Make_ResultItem). Example: a Height of 400 with a 37 pixel title and a 29 pixel type
             // bar leaves 334. 334 % 52 = 22 is dropped, giving 312 and 6 items per page.
-            busy_space = busy_space - (busy_space % 52);
-            this.PageItemCount = busy_space / 52;
+            free_space = free_space - (free_space % 52);
+            this.PageItemCount = free_space / 52;
             //超過10個的時候改為10個
             if (PageItemCount > 10)
             {
@@ -177,7 +177,7 @@ namespace RALVIBEX.View_Control
                 PageItemCount = (int)TotalItems;
             }
 
-            m_SearchResultListExpensionHeight = Panel_SearchResultTitle.Height + Panel_SearchTypes.Height + busy_space;
+            m_SearchResultListExpensionHeight = Panel_SearchResultTitle.Height + Panel_SearchTypes.Height + free_space;
 
             Count_Pages();
             Make_ResultItem();

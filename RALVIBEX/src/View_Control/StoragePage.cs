@@ -160,22 +160,22 @@ namespace RALVIBEX.View_Control
         /// <param name="useSize"></param>
         private void DrawInfo(double freeSize, double totalSize, double useSize)
         {
-            // remainAngle is the used share in degrees: used 2.18 of 3.5 gives 224.2, shown as
+            // usedAngle is the used share in degrees: used 2.18 of 3.5 gives 224.2, shown as
             // (int)(100 - 62.29) = 37 percent free.
-            float remainAngle = ((float)useSize / (float)totalSize) * 360;
+            float usedAngle = ((float)useSize / (float)totalSize) * 360;
             float userAngle = (float)freeSize / (float)totalSize;
-            if (remainAngle == 360)
+            if (usedAngle == 360)
             {
                 Label_PercentValue.Text = "0";
             }
             else
             {
-                Label_PercentValue.Text = ((int)(100 - (remainAngle / 360) * 100)).ToString();
+                Label_PercentValue.Text = ((int)(100 - (usedAngle / 360) * 100)).ToString();
             }
             Label_SizeInfo.Text = Label_AvaliableSpaceValue.Text;
             GraphicsPath graphicalPath = new GraphicsPath();
             // 270 degrees is twelve o'clock in GDI+, so the wedge runs clockwise from the top.
-            graphicalPath.AddPie(new Rectangle(new Point(0, 0), Panel_ColorImage.Size), 270, remainAngle);
+            graphicalPath.AddPie(new Rectangle(new Point(0, 0), Panel_ColorImage.Size), 270, usedAngle);
             // Clipping the coloured panel to the wedge and laying it exactly over the black panel
             // leaves the rest of the black image visible.
             Panel_ColorImage.Region = new Region(graphicalPath);

@@ -24,7 +24,7 @@ namespace RALVIBEX.View_Control
 
         private string m_PasswordError;
         private string m_UserNameError;
-        private string m_UserNameError2;
+        private string m_UserNameFormatError;
 
         /// <summary>
         /// Hold the passwords that will be saved. They are read from the user file on load and
@@ -442,7 +442,7 @@ namespace RALVIBEX.View_Control
                 }
                 else
                 {
-                    ShowMessage(m_UserNameError2, FormMain.Message_Type.Warning);
+                    ShowMessage(m_UserNameFormatError, FormMain.Message_Type.Warning);
                 }
                 return true;
             }
@@ -463,7 +463,7 @@ namespace RALVIBEX.View_Control
                     }
                     else
                     {
-                        ShowMessage(m_UserNameError2, FormMain.Message_Type.Warning);
+                        ShowMessage(m_UserNameFormatError, FormMain.Message_Type.Warning);
                     }
                     return true;
                 }
@@ -840,7 +840,7 @@ namespace RALVIBEX.View_Control
 
             m_PasswordError = languageInfo["MSG_PASSWORD_EMPTY"];
             m_UserNameError = languageInfo["MSG_USERNAME_EMPTY"];
-            m_UserNameError2 = languageInfo["MSG_USERNAME_FORMAT"];
+            m_UserNameFormatError = languageInfo["MSG_USERNAME_FORMAT"];
         }
 
         /// <summary>
