@@ -11,7 +11,7 @@ namespace RALVIBEX.View_Control
     /// </summary>
     public partial class Playback_Bar : UserControl
     {
-        bool Flag;
+        bool IsDragging;
         int MouseMove_Value, Download_Lenght;
         DateTime Playback_BeginTime, Playback_CurrentTime, Playback_EndTime, SetTime;
 
@@ -54,7 +54,7 @@ namespace RALVIBEX.View_Control
             this.Each_Cell_Seconds = (this.Playback_BeginTime - this.Playback_EndTime).TotalSeconds / (this.Width - 12);
 
             this.AutoRun = true;
-            this.Flag = false;
+            this.IsDragging = false;
             this.Is_RealFileTime = false;
             this.panel_Icon.Location = new System.Drawing.Point(0, 3);
         }
@@ -76,7 +76,7 @@ namespace RALVIBEX.View_Control
                 this.Each_Cell_Seconds = 1;
 
                 this.AutoRun = true;
-                this.Flag = false;
+                this.IsDragging = false;
             }
             else
             {
@@ -84,7 +84,7 @@ namespace RALVIBEX.View_Control
                 this.Each_Cell_Seconds = (this.Playback_BeginTime - this.Playback_EndTime).TotalSeconds / (this.Width - 12);
 
                 this.AutoRun = true;
-                this.Flag = false;
+                this.IsDragging = false;
             }
             Process_Draw();
         }
@@ -110,7 +110,7 @@ namespace RALVIBEX.View_Control
                 this.Each_Cell_Seconds = (this.Playback_BeginTime - this.Playback_EndTime).TotalSeconds / (this.Width - 12);
             } 
             this.AutoRun = true;
-            this.Flag = false;
+            this.IsDragging = false;
             this.panel_Icon.Location = new System.Drawing.Point(0, 3);           
         }
         #endregion
@@ -234,7 +234,7 @@ namespace RALVIBEX.View_Control
                 return;
             }
 
-            this.Flag = true;
+            this.IsDragging = true;
             this.AutoRun = false;
             MouseMove_Value = panel_Icon.Location.X;
             if (evt_DoPause != null)
@@ -265,7 +265,7 @@ namespace RALVIBEX.View_Control
                     this.evt_DoSetingTime(this.SetTime);
                 }
             }
-            this.Flag = false;
+            this.IsDragging = false;
         }
 
         #region <處理滑鼠中拖拉時的程序
@@ -274,7 +274,7 @@ namespace RALVIBEX.View_Control
             #region <繪製Icon
 
             int Current = e.X;
-            if (Flag)
+            if (IsDragging)
             {
                 // e.X is relative to the marker panel, so the marker shifts by the cursor's offset
                 // inside it, less 5.
@@ -296,7 +296,7 @@ namespace RALVIBEX.View_Control
                 {
                     MouseMove_Value = this.Width - 12;
                 }
-                this.Flag = true;
+                this.IsDragging = true;
                 panel_Icon.Location = new System.Drawing.Point(MouseMove_Value, panel_Icon.Location.Y);
                 Process_Draw();
             }
@@ -313,7 +313,7 @@ namespace RALVIBEX.View_Control
         {
             // Leaving the bar ends any drag, so moves after re-entry do nothing until the next
             // press.
-            Flag = false;
+            IsDragging = false;
         }
 
         private void Playback_Bar_SizeChanged(object sender, EventArgs e)
@@ -375,7 +375,7 @@ namespace RALVIBEX.View_Control
                     Process_Draw();
                 }
             }
-            this.Flag = false;
+            this.IsDragging = false;
         }
     }
 

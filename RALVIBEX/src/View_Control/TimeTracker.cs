@@ -208,7 +208,7 @@ namespace RALVIBEX.View_Control
 		/// <summary>
 		/// 是否正在使用拖拉時間
 		/// </summary>
-		bool Flag;
+		bool IsDragging;
 
 		/// <summary>
 		/// 滑鼠停留在時間軸上
@@ -505,7 +505,7 @@ namespace RALVIBEX.View_Control
 		/// </summary>
 		private void panel_Time_MouseUp(object sender, MouseEventArgs e)
 		{
-			Flag = false;
+			IsDragging = false;
 		}
 		/// <summary>
 		/// 拖曳游標到起始位置
@@ -516,7 +516,7 @@ namespace RALVIBEX.View_Control
 		{
 			if (e.Button == MouseButtons.Left)
 			{
-				Flag = true;
+				IsDragging = true;
 				MouseMove_Value = 0;
 				MouseDown_X = panel_StartTime.Location.X;
 			}
@@ -528,7 +528,7 @@ namespace RALVIBEX.View_Control
 		/// <param name="e"></param>
 		private void panel_StartTime_MouseMove(object sender, MouseEventArgs e)
 		{
-			if (Flag)
+			if (IsDragging)
 			{
 				MouseMove_Value = MouseDown_X + e.X;
 				// The start marker may go no further left than one hour of pixels before the end
@@ -559,7 +559,7 @@ namespace RALVIBEX.View_Control
 		{
 			if (e.Button == MouseButtons.Left)
 			{
-				Flag = true;
+				IsDragging = true;
 				MouseMove_Value = 0;
 				MouseDown_X = panel_EndTime.Location.X;
 			}
@@ -571,7 +571,7 @@ namespace RALVIBEX.View_Control
 		/// <param name="e"></param>
 		private void panel_EndTime_MouseMove(object sender, MouseEventArgs e)
 		{
-			if (Flag)
+			if (IsDragging)
 			{
 				MouseMove_Value = MouseDown_X + e.X;
 				// The end marker stays at least one marker width after the start marker and at

@@ -17,7 +17,7 @@ namespace RALVIBEX.View_Control
 
         private int MouseMove_Value;
 
-        private bool Flag = false;
+        private bool IsDragging = false;
 
         private Bitmap Bg;
 
@@ -176,14 +176,14 @@ namespace RALVIBEX.View_Control
             {
                 return;
             }
-            Flag = true;
+            IsDragging = true;
             MouseMove_Value = 0;
             _mouseX = Panel_Flag.Location.X;
         }
 
         private void Panel_Flag_MouseMove(object sender, MouseEventArgs e)
         {
-            if (Flag)
+            if (IsDragging)
             {
                 // The panel reports e.X relative to itself, so this adds the knob's left edge and
                 // subtracts Space to get a control position. _mouseX is then moved on, so each
@@ -211,7 +211,7 @@ namespace RALVIBEX.View_Control
             {
                 return;
             }
-            Flag = false;
+            IsDragging = false;
 
             int mouse_xLocation = Panel_Flag.Location.X;
 
