@@ -1178,7 +1178,7 @@ namespace RALVIBEX
 
             if (_mouseDown[index])
             {
-                Bitmap bmp = (Bitmap)(Properties.Resources.device_tree_using);
+                Bitmap bmp = Properties.Resources.device_tree_using;
                 // The overlay bitmap is scaled to the size of the PTZ item. All top-level items
                 // share that size (175 x 22 in the designer).
                 Bitmap b = new Bitmap(bmp, new Size(opticalPTZToolStripMenuItem.Width, opticalPTZToolStripMenuItem.Height));
@@ -1189,7 +1189,7 @@ namespace RALVIBEX
             }
             else if (_mouseHover[index])
             {
-                Bitmap bmp = (Bitmap)(Properties.Resources.device_tree_hover);
+                Bitmap bmp = Properties.Resources.device_tree_hover;
                 Bitmap b = new Bitmap(bmp, new Size(opticalPTZToolStripMenuItem.Width, opticalPTZToolStripMenuItem.Height));
                 Graphics myGraphics = Graphics.FromImage(b);
                 e.Graphics.DrawImage(b, 0, 0);
@@ -1402,7 +1402,7 @@ namespace RALVIBEX
 
             if (_mouseDown_sub[index])
             {
-                Bitmap bmp = (Bitmap)(Properties.Resources.device_tree_using);
+                Bitmap bmp = Properties.Resources.device_tree_using;
                 Bitmap b = new Bitmap(bmp, new Size(this.Width, this.Height));
                 myGraphics = Graphics.FromImage(b);
                 e.Graphics.DrawImage(b, 0, 0);
@@ -1411,7 +1411,7 @@ namespace RALVIBEX
             }
             if (_mouseHover_sub[index])
             {
-                Bitmap bmp = (Bitmap)(Properties.Resources.device_tree_hover);
+                Bitmap bmp = Properties.Resources.device_tree_hover;
                 Bitmap b = new Bitmap(bmp, new Size(this.Width, this.Height));
                 myGraphics = Graphics.FromImage(b);
                 e.Graphics.DrawImage(b, 0, 0);

@@ -1188,9 +1188,9 @@ namespace VideoControl
 
             m_Image_ResolX = e.Width;
             m_Image_ResolY = e.Height;
-            m_ptzImageRect = imagerect(this.Size, (int)e.Width, (int)e.Height, IsStretch);
+            m_ptzImageRect = imagerect(this.Size, e.Width, e.Height, IsStretch);
             // The zoom window size resets to the full frame; its location is left as it was.
-            m_DigitalPTZsize = new Size((int)e.Width, (int)e.Height);
+            m_DigitalPTZsize = new Size(e.Width, e.Height);
             if (e.Width > 0 & e.Height > 0)
             {
                 // Wheel step in image pixels: 8 × 2 = 16 across, and the height by the aspect
@@ -1895,14 +1895,14 @@ namespace VideoControl
                         MultiCastIp = ConnectionSetting.MultiCastIp,
                         ContactType = ConnectionSetting.ContactType,
                         ChannelNumber = ConnectionSetting.ChannelNumber,
-                        RegisterPort = (uint)mpi.PortRegister,
-                        ControlPort = (uint)mpi.PortControl,
-                        StreamingPort = (uint)mpi.PortStreaming,
-                        HttpPort = (uint)mpi.PortHttp,
-                        MultiCastPort = (uint)mpi.PortMulticast,
-                        RtspPort = (uint)mpi.PortRtsp,
-                        SearchPortC2S = (uint)mpi.PortSearchPortC2S,
-                        SearchPortS2C = (uint)mpi.PortSearchPortS2C,
+                        RegisterPort = mpi.PortRegister,
+                        ControlPort = mpi.PortControl,
+                        StreamingPort = mpi.PortStreaming,
+                        HttpPort = mpi.PortHttp,
+                        MultiCastPort = mpi.PortMulticast,
+                        RtspPort = mpi.PortRtsp,
+                        SearchPortC2S = mpi.PortSearchPortC2S,
+                        SearchPortS2C = mpi.PortSearchPortS2C,
                         ConnectTimeOut = ConnectionSetting.ConnectTimeOut,
                         TcpVideoStreamId = ConnectionSetting.TcpVideoStreamId,
                         RtpVideoTrackNumber = 1,

@@ -744,13 +744,13 @@ namespace RALVIBEX.View_Control
                 _ydiverse = (float)this.Height / (float)Image_H;
                 if (_xdiverse > _ydiverse)
                 {
-                    Motion_Width = Convert.ToInt16(((float)_ydiverse) * Image_W);
-                    Motion_Height = Convert.ToInt16(((float)_ydiverse) * Image_H);
+                    Motion_Width = Convert.ToInt16(_ydiverse * Image_W);
+                    Motion_Height = Convert.ToInt16(_ydiverse * Image_H);
                 }
                 else
                 {
-                    Motion_Width = Convert.ToInt16(((float)_xdiverse) * Image_W);
-                    Motion_Height = Convert.ToInt16(((float)_xdiverse) * Image_H);
+                    Motion_Width = Convert.ToInt16(_xdiverse * Image_W);
+                    Motion_Height = Convert.ToInt16(_xdiverse * Image_H);
                 }
             }
             else
@@ -955,7 +955,7 @@ namespace RALVIBEX.View_Control
                 {
                     double height;
                     if (div1 >= 1)
-                        height = (double)resoY / (double)div1;
+                        height = (double)resoY / div1;
                     else
                         height = (double)resoY * ((double)videocontrol.Width / (double)resoX);
 
@@ -966,7 +966,7 @@ namespace RALVIBEX.View_Control
                 {
                     double width;
                     if (div2 >= 1)
-                        width = (double)resoX / (double)div2;
+                        width = (double)resoX / div2;
                     else
                         width = (double)resoX * ((double)videocontrol.Height / (double)resoY);
                     int x = (videocontrol.Width - (int)width) / 2;
@@ -1251,7 +1251,7 @@ namespace RALVIBEX.View_Control
 
             Media_Connect_Config2 MediaConfig = new Media_Connect_Config2();
             MediaConfig.PlayFileName = m_PlayFileName;
-            MediaConfig.ContactType = 7;//播放檔案的東西
+            MediaConfig.ContactType = (int)ContactType.ContactTypePlayback;//播放檔案的東西
             if (m_Handle == IntPtr.Zero)
             {
                 lock (this)
@@ -2216,7 +2216,7 @@ namespace RALVIBEX.View_Control
         {
             UInt32 time = 0;
             KGetBeginTime(m_Handle, ref time);
-            return new DateTime(1970, 1, 1).AddSeconds(time);
+            return BaseTimeT.AddSeconds(time);
         }
         /// <summary>由控制項取得檔案目前結束時間</summary>  
         /// <returns>檔案結束時間</returns>
@@ -2224,13 +2224,13 @@ namespace RALVIBEX.View_Control
         {
             UInt32 time = 0;
             KGetEndTime(m_Handle, ref time);
-            return new DateTime(1970, 1, 1).AddSeconds(time);
+            return BaseTimeT.AddSeconds(time);
         }
         /// <summary>設定檔案的時間</summary> 
         /// <returns>設定時間</returns>
         private void SetCurrentTime(DateTime time)
         {
-            TimeSpan span = time - new DateTime(1970, 1, 1);
+            TimeSpan span = time - BaseTimeT;
             KSetCurrentTime(m_Handle, (UInt32)span.TotalSeconds);
         }
         /// <summary>由控制項取得檔案目前時間</summary>    
@@ -2238,7 +2238,7 @@ namespace RALVIBEX.View_Control
         private DateTime GetCurrentTime()
         {
             UInt32 time = KGetCurrentTime(m_Handle);
-            return new DateTime(1970, 1, 1).AddSeconds(time);
+            return BaseTimeT.AddSeconds(time);
         }
 
         protected override void OnSizeChanged(EventArgs e)
@@ -2354,7 +2354,6 @@ namespace RALVIBEX.View_Control
                                 if (m_FilterNoVideo)
                                 {
                                     //每個slice結束給一個假訊息
-                                    DateTime TimebBase = new DateTime(1970, 1, 1, 0, 0, 0);
                                     b2 Bef_M = new b2();
                                     Bef_M.Head.type = 0x01;		//I
                                     Bef_M.Data.TimeZone = 0x0C; //TW
@@ -2366,15 +2365,15 @@ namespace RALVIBEX.View_Control
                                     Bef_M.Data.isReset = 0x01;     //Filter No Video
                                     if (m_FileStartTimeList.Count > m_FileCount)
                                     {
-                                        Bef_M.Data.time = (uint)((m_FileStartTimeList[m_FileCount] - TimebBase).Ticks / 10000000);
-                                        Bef_M.Data.tv_sec = (int)((m_FileStartTimeList[m_FileCount] - TimebBase).Ticks / 10000000);
-                                        Bef_M.Data.tv_usec = (int)((m_FileStartTimeList[m_FileCount] - TimebBase).Ticks % 10000000);
+                                        Bef_M.Data.time = (uint)((m_FileStartTimeList[m_FileCount] - BaseTimeT).Ticks / 10000000);
+                                        Bef_M.Data.tv_sec = (int)((m_FileStartTimeList[m_FileCount] - BaseTimeT).Ticks / 10000000);
+                                        Bef_M.Data.tv_usec = (int)((m_FileStartTimeList[m_FileCount] - BaseTimeT).Ticks % 10000000);
                                     }
                                     else
                                     {
-                                        Bef_M.Data.time = (uint)((m_ExportEndTime - TimebBase).Ticks / 10000000);
-                                        Bef_M.Data.tv_sec = (int)((m_ExportEndTime - TimebBase).Ticks / 10000000);
-                                        Bef_M.Data.tv_usec = (int)((m_ExportEndTime - TimebBase).Ticks % 10000000);
+                                        Bef_M.Data.time = (uint)((m_ExportEndTime - BaseTimeT).Ticks / 10000000);
+                                        Bef_M.Data.tv_sec = (int)((m_ExportEndTime - BaseTimeT).Ticks / 10000000);
+                                        Bef_M.Data.tv_usec = (int)((m_ExportEndTime - BaseTimeT).Ticks % 10000000);
                                         RealSize = 0;
                                     }
                                     int size = Marshal.SizeOf(typeof(b2));
@@ -2396,7 +2395,6 @@ namespace RALVIBEX.View_Control
                                             TimeStampStep++;
                                             Thread.Sleep(1);
                                             //每個slice結束給假訊息
-                                            DateTime TimebBase = new DateTime(1970, 1, 1, 0, 0, 0);
                                             _lastTime = _lastTime.AddSeconds(1);
                                             b2 Bef_M = new b2();
                                             if (TimeStampStep % 3 == 0)   //避免沒有時間戳記
@@ -2411,9 +2409,9 @@ namespace RALVIBEX.View_Control
                                             Bef_M.Head.key2 = 0x00;
                                             Bef_M.Head.key3 = 0x01;
                                             Bef_M.Head.key4 = 0xB2;
-                                            Bef_M.Data.time = (uint)((_lastTime - TimebBase).Ticks / 10000000);
-                                            Bef_M.Data.tv_sec = (int)((_lastTime - TimebBase).Ticks / 10000000);
-                                            Bef_M.Data.tv_usec = (int)((_lastTime - TimebBase).Ticks % 10000000);
+                                            Bef_M.Data.time = (uint)((_lastTime - BaseTimeT).Ticks / 10000000);
+                                            Bef_M.Data.tv_sec = (int)((_lastTime - BaseTimeT).Ticks / 10000000);
+                                            Bef_M.Data.tv_usec = (int)((_lastTime - BaseTimeT).Ticks % 10000000);
                                             Bef_M.Data.isReset = 0x00;     //sync timestamp
                                             int size = Marshal.SizeOf(typeof(b2));
                                             IntPtr allocIntPtr = Marshal.AllocHGlobal(size);
@@ -2493,7 +2491,7 @@ namespace RALVIBEX.View_Control
             m_Handle = KOpenInterface();
             Media_Connect_Config2 mediaConfig = new Media_Connect_Config2();
             mediaConfig.PlayFileName = m_TempString;
-            mediaConfig.ContactType = 7;
+            mediaConfig.ContactType = (int)ContactType.ContactTypePlayback;
             KSetMediaConfig2(m_Handle, ref mediaConfig);
             KConnect(m_Handle);
             KStartStreaming(m_Handle);
@@ -2527,7 +2525,7 @@ namespace RALVIBEX.View_Control
             m_Handle = KOpenInterface();
             Media_Connect_Config2 mediaConfig = new Media_Connect_Config2();
             mediaConfig.PlayFileName = m_TempString;
-            mediaConfig.ContactType = 7;
+            mediaConfig.ContactType = (int)ContactType.ContactTypePlayback;
             KSetMediaConfig2(m_Handle, ref mediaConfig);
             KConnect(m_Handle);
             KStartStreaming(m_Handle);
@@ -2568,7 +2566,7 @@ namespace RALVIBEX.View_Control
             m_Handle = KOpenInterface();
             Media_Connect_Config2 mediaConfig = new Media_Connect_Config2();
             mediaConfig.PlayFileName = m_ExportString;
-            mediaConfig.ContactType = 7;
+            mediaConfig.ContactType = (int)ContactType.ContactTypePlayback;
             KSetMediaConfig2(m_Handle, ref mediaConfig);
             KConnect(m_Handle);
             KStartStreaming(m_Handle);
@@ -3308,7 +3306,7 @@ namespace RALVIBEX.View_Control
             MEDIA_DEVICE_STATUS _status = ToStruct<MEDIA_DEVICE_STATUS>(_data, _headerSize, _statusSize);
             if (_header.msg_type != 1 && _header.msg_type != 4 && _header.msg_type != 5)     //只處理I、P幀及聲音
             {
-                return new DateTime(1970, 1, 1, 0, 0, 0);
+                return BaseTimeT;
             }
             if (_dateTimeDifference == 0)
             {

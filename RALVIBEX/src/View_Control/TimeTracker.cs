@@ -810,14 +810,14 @@ namespace RALVIBEX.View_Control
 			{
 				while (IsMove)
 				{
-					if (((int)Times >= DelayTime) | (SyncMovingTimes > 1) | (IsMouseDown))
+					if ((Times >= DelayTime) | (SyncMovingTimes > 1) | (IsMouseDown))
 						break;
 					Times += 12;
 					Glide_Step(Move_Value);
 					if (evt_ReturnCurrentTime != null)
 						evt_ReturnCurrentTime(current_time);
 					// A new press ends the glide with a final redraw.
-					if (!Wait_Time_Loop((int)Times))
+					if (!Wait_Time_Loop(Times))
 					{
 						Glide_Step(0);
 						break;
