@@ -1,6 +1,6 @@
 // Stands in for a network camera: its settings, its answers to /cgi-bin/system and /cgi-bin/encoder in the
-// formats the program's parsers read (notes/device.md §1, §5), and its discovery reply (the 304-byte
-// DevSearchRespPkt2 of SearchDevice.cs). Identity and defaults follow contract.md.
+// formats the program's parsers read, and its discovery reply (the 304-byte
+// DevSearchRespPkt2 of SearchDevice.cs).
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stands in for network cameras (notes/device.md): device i answers the CGI over HTTP on 127.0.0.i:<port>
+// Stands in for network cameras: device i answers the CGI over HTTP on 127.0.0.i:<port>
 // and announces itself with a discovery reply to 127.0.0.1:6005 every second, since the program holds
 // that port itself and the search request can't be received here.
 //   mono DeviceStandIn.exe [--devices N] [--port P]      (defaults: 1 device, port 18080)

@@ -1,5 +1,5 @@
 // Stands in for a network camera's SD card: the recordings it made, derived from its clock and settings,
-// listed as the DISK_FILE_LIST XML (notes/device.md E3) and served as B2 streams (B2_HEADER_V2 +
+// listed as the DISK_FILE_LIST XML and served as B2 streams (B2_HEADER_V2 +
 // MEDIA_DEVICE_STATUS of MediaEngine.cs and AVCMSG.cs) whose frame times match the list.
 // Rules: from local midnight two days ago until now, every hour HH makes SCH at HH:00:00 (60 s),
 // MDn at HH:(15n):00 (30 s) for each motion region n that is enabled now, and DI1 at HH:50:00 (20 s);

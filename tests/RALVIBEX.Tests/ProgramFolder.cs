@@ -11,7 +11,7 @@ using System.Windows.Forms;
 namespace RALVIBEX.Tests
 {
     /// <summary>
-    /// Runs the program's classes the way RALVIBEX.exe runs them: from its own folder (BUILD.md), with
+    /// Runs the program's classes the way RALVIBEX.exe runs them: from its own folder, with
     /// the device search pointed at this machine and the device stand-in answering on 127.0.0.1 and
     /// 127.0.0.2.
     /// </summary>
