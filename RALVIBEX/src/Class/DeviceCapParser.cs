@@ -192,16 +192,13 @@ namespace RALVIBEX.Class
             //add '&' to '&amp;'
             foreach (char s in deviceName)
             {
-                char a = s;
-                string b = string.Empty;
-                if (a == '&')
+                if (s == '&')
                 {
-                    b = "&amp;";
-                    xmlStrTemp2 += b;
+                    xmlStrTemp2 += "&amp;";
                 }
                 else
                 {
-                    xmlStrTemp2 += a;
+                    xmlStrTemp2 += s;
                 }
 
             }
@@ -1937,37 +1934,37 @@ namespace RALVIBEX.Class
             // Turns a ParamInfo into a Param element imported into m_BrandXML, ready to insert.
             // hasPIR and UnitType keep only id, default and type.
             string paramEnum = string.Empty;
-            string str1 = string.Empty;
-            string str2 = string.Empty;
-            string str3 = string.Empty;
-            string str4 = string.Empty;
-            string str5 = string.Empty;
-            string str6 = string.Empty;
-            string str7 = string.Empty;
+            string enumGroupXml = string.Empty;
+            string paramXml = string.Empty;
+            string startAttr = string.Empty;
+            string endAttr = string.Empty;
+            string defaultAttr = string.Empty;
+            string enumConditionAttrs = string.Empty;
+            string paramText = string.Empty;
             
 
             XmlDocument xmlTemp = new XmlDocument();
             if (paramInfo.InfoID != PARAM_NAME.hasPIR.ToString() && paramInfo.InfoID != PARAM_NAME.UnitType.ToString())
             {
-                str2 = string.Empty;
+                paramXml = string.Empty;
                 if (paramInfo.InfoDefault != null)
                 {
-                    str5 = " default='" + paramInfo.InfoDefault + "'";
+                    defaultAttr = " default='" + paramInfo.InfoDefault + "'";
                 }
 
                 if (paramInfo.InfoStart != null)
                 {
-                    str3 = " start='" + paramInfo.InfoStart + "'";
+                    startAttr = " start='" + paramInfo.InfoStart + "'";
                 }
 
                 if (paramInfo.InfoEnd != null)
                 {
-                    str4 = " end='" + paramInfo.InfoEnd + "'";
+                    endAttr = " end='" + paramInfo.InfoEnd + "'";
                 }
 
                 if (paramInfo.InfoText != null)
                 {
-                    str7 = paramInfo.InfoText;
+                    paramText = paramInfo.InfoText;
                 }
 
                 //先檢查是否有編輯的數值
@@ -1976,41 +1973,41 @@ namespace RALVIBEX.Class
                     
                     // Enum data takes precedence over InfoText: a Param with enums writes its
                     // ParamEnumGroup and drops the text.
-                    str1 = string.Empty;
+                    enumGroupXml = string.Empty;
                     for (int i = 0; i < paramInfo.InfoEnumData.Count; i++)
                     {
-                        str6 = string.Empty;
+                        enumConditionAttrs = string.Empty;
                         for (int j = 0; j < paramInfo.InfoEnumData[i].EnumCondition.Count; j++)
                         {
-                            str6 = str6 + " " + paramInfo.InfoEnumData[i].EnumCondition.Keys.ElementAt(j) + "="
+                            enumConditionAttrs = enumConditionAttrs + " " + paramInfo.InfoEnumData[i].EnumCondition.Keys.ElementAt(j) + "="
                             + "'" + paramInfo.InfoEnumData[i].EnumCondition.Values.ElementAt(j) + "'";
                         }                        
-                        str1 = str1 + "<ParamEnum cmd='" + paramInfo.InfoEnumData[i].EnumValue + "'" + str6 + ">" + paramInfo.InfoEnumData[i].EnumText + "</ParamEnum>";
+                        enumGroupXml = enumGroupXml + "<ParamEnum cmd='" + paramInfo.InfoEnumData[i].EnumValue + "'" + enumConditionAttrs + ">" + paramInfo.InfoEnumData[i].EnumText + "</ParamEnum>";
                         
                     }
-                    str1 = "<ParamEnumGroup>" + str1 + "</ParamEnumGroup>";
+                    enumGroupXml = "<ParamEnumGroup>" + enumGroupXml + "</ParamEnumGroup>";
                     // Standard also gets isRecognized='true'.
                     if (paramInfo.InfoID != PARAM_NAME.Standard.ToString())
                     {
-                        str2 = "<Param id='" + paramInfo.InfoID + "' type='" + paramInfo.InfoType + "'" + str5 + str3 + str4 + ">" + str1 + "</Param>";
+                        paramXml = "<Param id='" + paramInfo.InfoID + "' type='" + paramInfo.InfoType + "'" + defaultAttr + startAttr + endAttr + ">" + enumGroupXml + "</Param>";
                     }
                     else
                     {
-                        str2 = "<Param id='" + paramInfo.InfoID + "' isRecognized='true' type='" + paramInfo.InfoType + "'" + str5 + str3 + str4 + ">" + str1 + "</Param>";
+                        paramXml = "<Param id='" + paramInfo.InfoID + "' isRecognized='true' type='" + paramInfo.InfoType + "'" + defaultAttr + startAttr + endAttr + ">" + enumGroupXml + "</Param>";
                     }
                 }
                 else if (paramInfo.InfoText == null)
                 {                    
-                    str2 = "<Param id='" + paramInfo.InfoID + "' type='" + paramInfo.InfoType + "'" + str5 + str3 + str4 + "/>";
+                    paramXml = "<Param id='" + paramInfo.InfoID + "' type='" + paramInfo.InfoType + "'" + defaultAttr + startAttr + endAttr + "/>";
                     
                 }
                 else if (paramInfo.InfoText != null)
                 {
                     // A text-only Param keeps just id and type; default, start and end are not
                     // written.
-                    str2 = "<Param id='" + paramInfo.InfoID + "' type='" + paramInfo.InfoType + "'>" + str7 + "</Param>";
+                    paramXml = "<Param id='" + paramInfo.InfoID + "' type='" + paramInfo.InfoType + "'>" + paramText + "</Param>";
                 }
-                xmlTemp.LoadXml(str2);
+                xmlTemp.LoadXml(paramXml);
             }
             else
             {                
@@ -2020,8 +2017,7 @@ namespace RALVIBEX.Class
                 xmlTemp.LoadXml(paramEnum);
             }
 
-            XmlNode node = m_BrandXML.ImportNode(xmlTemp.DocumentElement, true);
-            return node;
+            return m_BrandXML.ImportNode(xmlTemp.DocumentElement, true);
         }
 
         /// <summary>
