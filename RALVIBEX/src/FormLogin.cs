@@ -373,8 +373,7 @@ namespace RALVIBEX
                 Close();
 
                 //點選登入按鈕事件正常處理
-                EventArgs arg = new EventArgs();
-                OnApplyClicked(arg, Language_id);
+                OnApplyClicked(new EventArgs(), Language_id);
             }
             else
             {

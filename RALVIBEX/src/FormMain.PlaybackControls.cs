@@ -900,8 +900,7 @@ namespace RALVIBEX
             // Centers the form over its owner. For example, an owner at (100, 50) sized 1280×800
             // with an 863×635 form gives (100 + 417/2, 50 + 165/2) = (308, 132) with integer
             // division.
-            Point FormLocation = new Point(point.X + (owner.Width - FormWidth) / 2, owner.Location.Y + (owner.Height - FormHeight) / 2);
-            return FormLocation;
+            return new Point(point.X + (owner.Width - FormWidth) / 2, owner.Location.Y + (owner.Height - FormHeight) / 2);
         }
         #endregion
 

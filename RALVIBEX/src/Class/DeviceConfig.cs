@@ -297,8 +297,7 @@ namespace RALVIBEX.Class
 
 
             copyXmlDoc.LoadXml(xml);
-            XmlNode device_node = m_DeviceCongigXML.ImportNode(copyXmlDoc.DocumentElement, true);
-            return device_node;
+            return m_DeviceCongigXML.ImportNode(copyXmlDoc.DocumentElement, true);
         }
 
         private void XMLToDeviceInfo(XmlNode deviceNode, ref SearchDevice.DeviceInfo deviceInfo)

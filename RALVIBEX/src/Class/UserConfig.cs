@@ -230,9 +230,6 @@ namespace RALVIBEX.Class
         {
             try
             {
-                string s1 = nodeElement.GetAttribute("id");
-                XmlAttribute xa1 = nodeElement.GetAttributeNode("id");
-
                 //取得nodeElement所有屬性
                 XmlAttributeCollection xac1 = nodeElement.Attributes;
 

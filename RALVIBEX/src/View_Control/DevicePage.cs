@@ -930,8 +930,7 @@ namespace RALVIBEX.View_Control
         {
             Control frm = this.FindForm();
             Point p = frm.Location;
-            Point form_point = new Point(p.X + (frm.Width - FormWidth) / 2, frm.Location.Y + (frm.Height - FormHeight) / 2);
-            return form_point;
+            return new Point(p.X + (frm.Width - FormWidth) / 2, frm.Location.Y + (frm.Height - FormHeight) / 2);
         }
 
         private void Panel_BtnWebConfig_MouseClick(object sender, MouseEventArgs e)

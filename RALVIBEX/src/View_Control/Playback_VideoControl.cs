@@ -3112,9 +3112,7 @@ namespace RALVIBEX.View_Control
                                     ConnectFile();
                                     if (m_FileDownloadCompleteEvent != null)
                                     {
-                                        DateTime tempBegin = GetBeginTime();
-                                        DateTime tempEnd = GetEndTime();
-                                        m_FileDownloadCompleteEvent(tempBegin, tempEnd);
+                                        m_FileDownloadCompleteEvent(GetBeginTime(), GetEndTime());
                                     }
                                     m_FileEndTime = GetEndTime();
                                     SetCurrentTime(m_FileCurrentTime);                  //設定影片時間
