@@ -633,11 +633,8 @@ namespace RALVIBEX.View_Control
                         this.Invoke((MethodInvoker)delegate
                         {
                             pictureBox2.Visible = false;
-                        });
-                        // A clone is assigned so the picture box keeps its own bitmap when
-                        // thumbnail is disposed after it.
-                        this.Invoke((MethodInvoker)delegate
-                        {
+                            // A clone is assigned so the picture box keeps its own bitmap when
+                            // thumbnail is disposed after it.
                             pictureBox1.BackgroundImage = (Bitmap)thumbnail.Clone();
                         });
                         thumbnail.Dispose();

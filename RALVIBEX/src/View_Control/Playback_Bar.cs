@@ -157,6 +157,7 @@ namespace RALVIBEX.View_Control
             #region <繪製背景
             SolidBrush brush = new SolidBrush(Color.FromArgb(25, 25, 25));
             gr.FillRectangle(brush, 0, 13, Width, 6);
+            SolidBrush downloadBrush = new SolidBrush(Color.FromArgb(156, 155, 155));
             #endregion
 
             #region <繪製下載的位置
@@ -166,12 +167,12 @@ namespace RALVIBEX.View_Control
             if (Current_File_Size > Total_File_Size)
             {
                 Download_Lenght = this.Width;
-                using (SolidBrush fullBrush = new SolidBrush(Color.FromArgb(156, 155, 155))) gr.FillRectangle(fullBrush, 0, 13, Download_Lenght, 6);
+                gr.FillRectangle(downloadBrush, 0, 13, Download_Lenght, 6);
             }
 
             #endregion
 
-            using (SolidBrush downloadBrush = new SolidBrush(Color.FromArgb(156, 155, 155))) gr.FillRectangle(downloadBrush, 0, 13, Download_Lenght, 6);
+            gr.FillRectangle(downloadBrush, 0, 13, Download_Lenght, 6);
             #endregion
 
             if (this.Width != 0 && this.Height != 0 && Total_File_Size != 0 && Total_Secound != 0)
@@ -183,7 +184,7 @@ namespace RALVIBEX.View_Control
                     // of 10,000 bytes gives 0.30 × 138 = 41.4, which becomes 41 pixels. Clicks and
                     // drags are limited to this length.
                     Download_Lenght = Convert.ToInt32(Math.Round(Current_File_Size / (double)Total_File_Size, 2) * (this.Width - 12));
-                    using (SolidBrush percentBrush = new SolidBrush(Color.FromArgb(156, 155, 155))) gr.FillRectangle(percentBrush, 0, 13, Download_Lenght, 6);
+                    gr.FillRectangle(downloadBrush, 0, 13, Download_Lenght, 6);
                 }
                 #endregion
 
@@ -218,6 +219,7 @@ namespace RALVIBEX.View_Control
             }
             using (Graphics screen = this.CreateGraphics()) screen.DrawImage(bm, new Point(0, 0));
             brush.Dispose();
+            downloadBrush.Dispose();
             gr.Dispose();
             bm.Dispose();
 
