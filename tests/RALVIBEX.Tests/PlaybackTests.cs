@@ -143,6 +143,20 @@ namespace RALVIBEX.Tests
             Assert.True(Ui.PumpUntil(() => Ui.Get<bool>(m_Video, "IsPlayEnd"), 20000));
             Assert.Equal(end, PlayerTime());
             Assert.True(Ui.PumpUntil(() => Ui.Get<NvrCheckBox>(m_Main, "Playback_btn_Pause").Checked));
+
+            // Gone from the device (its storage formatted) when played again: the failed download is reported and
+            // the double-click returns (a player still waiting for the file after 20 s is let go, and fails the test).
+            string ip = Ui.Get<string>(item, "Device_name").StartsWith("1") ? "127.0.0.1" : "127.0.0.2";
+            new System.Net.WebClient().DownloadString("http://" + ip + ":" + ProgramFolder.HttpPort + "/cgi-bin/system?USER=admin&PWD=123456&DISK_FORMAT");
+            List<FormDialog> warnings = Ui.Answer<FormDialog>(d => Ui.Click(d, "btn_OK_MouseClick"));
+            bool waiting = false;
+            Timer letGo = new Timer { Interval = 20000 };
+            letGo.Tick += delegate { letGo.Stop(); waiting = true; Ui.Set(m_Video, "m_FileExist", true); };
+            letGo.Start();
+            Ui.Call(item, "SearchResultItem_MouseDoubleClick", item, new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0));
+            letGo.Dispose();
+            Assert.False(waiting);
+            Assert.Single(warnings);
         }
 
         [Fact]

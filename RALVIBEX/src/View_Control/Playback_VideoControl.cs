@@ -2182,6 +2182,7 @@ namespace RALVIBEX.View_Control
                 {
                     m_FileDownloadFailCallbackEvent();
                 }
+                m_FileExist = true;
                 m_FileDownloadComplete = true;
                 m_StopDownload = true;
                 m_DowloadThreadDead = true;
