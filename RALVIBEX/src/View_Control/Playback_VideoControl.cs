@@ -1806,6 +1806,7 @@ namespace RALVIBEX.View_Control
                 while (m_PlayThread.IsAlive)
                 {
                     Thread.Sleep(1);
+                    Application.DoEvents();
                 }
             m_FileCurrentTime = time;
             CreatePlayFileThread();
