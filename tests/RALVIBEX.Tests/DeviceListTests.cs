@@ -57,6 +57,8 @@ namespace RALVIBEX.Tests
                 card.Selected = found;
                 Ui.Click(f, found ? "ralviBex_ButtonApply_MouseClick" : "ralvibex_Btn_Close_MouseClick");
             });
+            // Added while a name filter is on: the tree then shows every device, and a delete takes the one clicked.
+            DeviceListTests.Filter(list, "Door");
             Ui.Click(list, "Panel_BtnAddDevice_MouseClick", "Panel_BtnAddDevice");
 
             SearchDevice.DeviceInfo added = DeviceData.InFile().Last();
@@ -65,6 +67,8 @@ namespace RALVIBEX.Tests
             Assert.Equal(ProgramFolder.HttpPort.ToString(), added.HTTP_Port);
             Assert.Equal(new[] { "127.0.0.1", "127.0.0.2" }, Ui.Get<List<RALVIBEX_TreeViewNode>>(list, "m_NodeList").Select(n => n.IPAddress));
             Assert.Equal(new[] { "0", "1", "2" }, DeviceData.Permissions());
+            DeviceListTests.Delete(list, added.Name, "btn_Apply_MouseClick");
+            Assert.Equal(new[] { 1 }, DeviceData.InFile().Select(d => d.Index));
         }
     }
 
@@ -79,13 +83,13 @@ namespace RALVIBEX.Tests
             return Ui.Get<List<RALVIBEX_TreeViewNode>>(list, "m_NodeList").Select(n => n.DeviceName).ToArray();
         }
 
-        static void Filter(DeviceList list, string text)
+        internal static void Filter(DeviceList list, string text)
         {
             Ui.Get<RALVIBEX_TextBox>(list, "ralvibex_TextBox_SearchInput").Text = text;
             Ui.Click(list, "Panel_BtnSearch_MouseClick", "Panel_BtnSearch");
         }
 
-        static void Delete(DeviceList list, string name, string answer)
+        internal static void Delete(DeviceList list, string name, string answer)
         {
             Ui.Answer<FormDialog>(d => Ui.Click(d, answer));
             RALVIBEX_TreeViewNode node = Ui.Get<List<RALVIBEX_TreeViewNode>>(list, "m_NodeList").Single(n => n.DeviceName == name);
@@ -104,6 +108,13 @@ namespace RALVIBEX.Tests
             Ui.Click(list, "Panel_BtnCancel_MouseClick", "Panel_BtnCancel");
             Assert.Equal(new[] { "Door", "Yard 1", "Yard 2" }, Names(list));
             Assert.Equal("", Ui.Get<RALVIBEX_TextBox>(list, "ralvibex_TextBox_SearchInput").Text);
+
+            // Rebuilt while filtered (as after Apply on a device's setup): all are shown, and a delete takes the one clicked.
+            Filter(list, "yARD");
+            Ui.Call(list, "ReCreateNode");
+            Assert.Equal(new[] { "Door", "Yard 1", "Yard 2" }, Names(list));
+            Delete(list, "Door", "btn_Apply_MouseClick");
+            Assert.Equal(new[] { 2, 3 }, DeviceData.InFile().Select(d => d.Index));
         }
 
         [Fact]

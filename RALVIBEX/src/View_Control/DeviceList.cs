@@ -370,6 +370,9 @@ namespace RALVIBEX.View_Control
             }
 
             m_NodeList.Clear();
+            // The nodes are built from the full list, so a name filter's list and state end with its view.
+            m_ConditionDeviceInfo.Clear();
+            m_SearchState = SEARCH_STATE.NONE;
             Panel_DeviceList.Controls.Clear();
             Creatlabel2_ForSchollbar();
             foreach (SearchDevice.DeviceInfo info in m_SelectDeviceInfo)
@@ -679,6 +682,9 @@ namespace RALVIBEX.View_Control
             }
             
             m_NodeList.Clear();
+            // The nodes are built from the full list, so a name filter's list and state end with its view.
+            m_ConditionDeviceInfo.Clear();
+            m_SearchState = SEARCH_STATE.NONE;
 
             foreach (SearchDevice.DeviceInfo info in m_SelectDeviceInfo)
             {
