@@ -124,6 +124,12 @@ namespace RALVIBEX.Tests
             FormMain main = StartupTests.LogIn("Admin", "123456");
             DeviceList list = Ui.Get<DeviceList>(Ui.Get<ListTreeView>(main, "m_ListView"), "m_DeviceList");
             SearchDevice.DeviceInfo door = Ui.Get<List<SearchDevice.DeviceInfo>>(list, "m_SelectDeviceInfo")[0];
+
+            // A sweep that finds the device again while a name filter matches nothing, and the sweeps go on.
+            Filter(list, "none");
+            door.DeviceExist = false;
+            Assert.True(Ui.PumpUntil(() => door.DeviceExist, 30000));
+            Ui.Click(list, "Panel_BtnCancel_MouseClick", "Panel_BtnCancel");
             RALVIBEX_TreeViewNode node = Ui.Get<List<RALVIBEX_TreeViewNode>>(list, "m_NodeList")[0];
 
             // As after a sweep the device did not answer; the next sweep (every 10 s) finds it again.

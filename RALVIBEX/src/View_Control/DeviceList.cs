@@ -222,35 +222,39 @@ namespace RALVIBEX.View_Control
                     for (int i = 0; i < m_SelectDeviceInfo.Count; ++i)
                     {
                         Ping pingSender = new Ping();
-                        PingReply reply = pingSender.Send(m_SelectDeviceInfo[i].IP_Address);
+                        // Taken before Send blocks, since a delete meanwhile moves the later devices up.
+                        SearchDevice.DeviceInfo device = m_SelectDeviceInfo[i];
+                        PingReply reply = pingSender.Send(device.IP_Address);
                         // Send blocks for each device, and Dispose can clear the list meanwhile.
-                        // An empty list ends this sweep before the element is read.
+                        // An empty list ends this sweep before the reply is used.
                         if (m_SelectDeviceInfo.Count == 0)
                         {
                             break;
                         }
+                        // The node is looked up and drawn on the UI thread, which alone changes the
+                        // lists and the nodes. Nodes share positions with m_SelectDeviceInfo only
+                        // when no name filter is active (m_NodeList is then built from it in the
+                        // same order). In a filtered view, even one that matches nothing, only
+                        // DeviceExist is updated and the icon waits for the next rebuild.
+                        MethodInvoker showIcon = delegate
+                        {
+                            int at = m_SelectDeviceInfo.IndexOf(device);
+                            if (m_SearchState == SEARCH_STATE.NONE && at >= 0)
+                            {
+                                NodeIconImage(m_NodeList[at], device);
+                            }
+                        };
                         // The icon is redrawn only when reachability changes. A device that stays
                         // up or stays down costs no repaint on each sweep.
-                        if (reply.Status == IPStatus.Success && m_SelectDeviceInfo[i].DeviceExist == false)
+                        if (reply.Status == IPStatus.Success && device.DeviceExist == false)
                         {
-                            m_SelectDeviceInfo[i].DeviceExist = true;
-                            // Nodes are indexed by i only when no name filter is active. In the
-                            // unfiltered view m_NodeList is built from m_SelectDeviceInfo in the
-                            // same order, so both lists share positions. In a filtered view the
-                            // nodes follow m_ConditionDeviceInfo instead, so only DeviceExist is
-                            // updated and the icon waits for the next rebuild.
-                            if (m_ConditionDeviceInfo == null || m_ConditionDeviceInfo.Count == 0)
-                            {
-                                NodeIconImage(m_NodeList[i], m_SelectDeviceInfo[i]);
-                            }
+                            device.DeviceExist = true;
+                            this.Invoke(showIcon);
                         }
-                        else if (reply.Status != IPStatus.Success && m_SelectDeviceInfo[i].DeviceExist == true)
+                        else if (reply.Status != IPStatus.Success && device.DeviceExist == true)
                         {
-                            m_SelectDeviceInfo[i].DeviceExist = false;
-                            if (m_ConditionDeviceInfo == null || m_ConditionDeviceInfo.Count == 0)
-                            {
-                                NodeIconImage(m_NodeList[i], m_SelectDeviceInfo[i]);
-                            }
+                            device.DeviceExist = false;
+                            this.Invoke(showIcon);
                         }
                     }
                     // Interval time is 10 sec
