@@ -119,6 +119,17 @@ namespace RALVIBEX.Tests
             Assert.Equal("VIDEO_MAX_BITRATE='" + bitrate + "'\n", m_Camera2.Get_Video_Max_Bitrate("1"));
             Assert.Equal(rate, Saved(1).FrameRate1);
             Assert.Equal(bitrate, Saved(1).MaxBitrate1);
+
+            // A camera of a company with no capability file (only one ships): the lists of both tabs open empty.
+            Device.Company_Name = "ACTi";
+            Ui.Click(m_Page, "Panel_BtnTabBasicPage_MouseClick");
+            RALVIBEX_ComboBox protocol = Ui.Get<RALVIBEX_ComboBox>(Ui.Get<BasicPage>(m_Page, "m_BasicPage"), "ralvibex_ComboBox_Protocol");
+            Ui.Call(protocol, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+            Assert.Empty(protocol.Items);
+            Ui.Click(m_Page, "Panel_BtnTabVideoPage_MouseClick");
+            RALVIBEX_ComboBox framerate = Ui.Get<RALVIBEX_ComboBox>(Ui.Get<VideoPage>(m_Page, "m_VideoPage"), "ralvibex_ComboBox_Framerate1");
+            Ui.Call(framerate, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+            Assert.Empty(framerate.Items);
         }
 
         [Fact]

@@ -348,6 +348,10 @@ null, control, new object[] { true });
         {
             combobox.ItemsClear();
             RALVIBEX.Class.ParamInfo paramInfo = m_Parser.GetParamInfo(m_DeviceInfo.ModelName, paramName);
+            // Null where no capability file was loaded for the company, or it lists no such
+            // parameter for the model: the list stays empty.
+            if (paramInfo == null)
+                return;
             List<string> items = new List<string>();
             // Items follow the enumeration order of InfoItems, and only the values are shown.
             for (int i = 0; i < paramInfo.InfoItems.Count; i++)

@@ -441,6 +441,10 @@ namespace RALVIBEX.View_Control
 
             combobox.ItemsClear();
             RALVIBEX.Class.ParamInfo param_info = this.m_Parser.GetParamInfo(this.m_DeviceInfo.ModelName, paramName);
+            // Null where no capability file was loaded for the company, or it lists no such
+            // parameter for the model: the list stays empty.
+            if (param_info == null)
+                return;
 
             //轉換ParamInfo.InfoItens -> List<String>
             System.Collections.Generic.List<System.String> items = new List<string>();
