@@ -146,8 +146,8 @@ namespace RALVIBEX.Tests
 
             // Gone from the device (its storage formatted) when played again: the failed download is reported and
             // the double-click returns (a player still waiting for the file after 20 s is let go, and fails the test).
-            string ip = Ui.Get<string>(item, "Device_name").StartsWith("1") ? "127.0.0.1" : "127.0.0.2";
-            new System.Net.WebClient().DownloadString("http://" + ip + ":" + ProgramFolder.HttpPort + "/cgi-bin/system?USER=admin&PWD=123456&DISK_FORMAT");
+            FormMain.Playback_DeviceInfo played = Ui.Get<FormMain.Playback_DeviceInfo>(m_Main, "Current_Playback_DeviceInfo");
+            new DeviceCGI(played.IP, played.Account, played.Password, played.Http_Port).Disk_Format();
             List<FormDialog> warnings = Ui.Answer<FormDialog>(d => Ui.Click(d, "btn_OK_MouseClick"));
             bool waiting = false;
             Timer letGo = new Timer { Interval = 20000 };
